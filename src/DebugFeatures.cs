@@ -1,0 +1,9 @@
+using UnityEngine;
+
+/// <summary>
+/// Empty component; it has no behaviour.
+/// </summary>
+public class DebugFeatures : MonoBehaviour {
+	public DebugFeatures() {
+	}
+}
