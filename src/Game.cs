@@ -1058,7 +1058,7 @@ public class Game : MonoBehaviour {
         
         // A review is requested only once the fade has completed and the normal-mode intro has
         // finished.
-        bool shouldRequestReview = fadeScreenRefrence.state == FadeState.Complete && (PlayerSave.current.gameMode == GameMode.AR || cameraInIntroModeTimer <= 0);
+        bool shouldRequestReview = fadeScreenRefrence.state == FadeState.Idle && (PlayerSave.current.gameMode == GameMode.AR || cameraInIntroModeTimer <= 0);
         
         // Request review after the outro
         if (shouldRequestReview && currentSelectedLevel == 4 && !storeReviewRequested)
@@ -1452,7 +1452,7 @@ public class Game : MonoBehaviour {
         CyneLor.Stop();
         currentSetupState = SetupState.LookingForLocation;
         gameToMenu = gameToMenuStartScreen();
-        fadeScreenRefrence.fadeToBlack(FadeTo.Menu);
+        fadeScreenRefrence.fadeToBlack(FadeTo.SelectLevels);
         HideOptionsScreen();
     }
 

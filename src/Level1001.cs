@@ -344,7 +344,7 @@ public class Level1001 : LevelBase1001
 				LevelBase.changeCameraForZoomArea(LevelBase1001.middleKeyZoom, LevelBase1001.camCinematic);
 				LevelBase.registerZoomArea(null, LevelBase1001.camEggCloseup);
 				Game.switchZoomCamera(LevelBase1001.camCinematic);
-				Game.setCameraRestrictions(null, freeRight: false, null, limitUp: true);
+				Game.setCameraRestrictions(null, noZoom: false, null, noBack: true);
 				LevelBase1001.keyPlace.usable = false;
 				LevelBase1001.keyPlaced.visible = true;
 				LevelBase.playAnimation(LevelBase1001.keyPlaced, 0, 1f, 0f, 0f, null, 1, forward: true);
@@ -872,19 +872,19 @@ public class Level1001 : LevelBase1001
 
 	/// <summary>
 	/// Slider 2 only accepts the one direction that matches the dial: 0 is right, 1 is up, 2 is
-	/// down, 3 is left. Lever Tibor steps the dial, and only while the dial is not already
+	/// down, 3 is left. leverTeltelin steps the dial, and only while the dial is not already
 	/// animating.
 	/// </summary>
 	private static void processBoxClickerSlider(InteractionEvent type)
 	{
 		if (LevelBase1001.boxButtons.animationState != AnimationState.Playing)
 		{
-			LevelBase.dragSnapToStartEnd(type, LevelBase1001.leverTibor, (0f - LevelBase.changeRelative.y) * 10f, 0.8f);
+			LevelBase.dragSnapToStartEnd(type, LevelBase1001.leverTeltelin, (0f - LevelBase.changeRelative.y) * 10f, 0.8f);
 		}
 		if (type == InteractionEvent.DragBegin || type == InteractionEvent.DragEnd)
 		{
 			// Only a release past 0.8 steps the dial. The DragBegin half of the test never passes.
-			if (LevelBase1001.leverTibor.current > 0.8f && type == InteractionEvent.DragEnd)
+			if (LevelBase1001.leverTeltelin.current > 0.8f && type == InteractionEvent.DragEnd)
 			{
 				int nextHotspot = LevelBase1001.boxButtons.currentHotspot + 1;
 				// Before stepping to hotspot 1, the dial is reset to 0 so that the animation

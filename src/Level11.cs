@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Story.Visual;
 using UnityEngine;
 using Random = UnityEngine.Random;
 
@@ -214,7 +213,7 @@ public class Level11 : LevelBase11
 				// from that object.
 				var as2 = cylinderRotating.gameObject.GetComponent<AudioSource>();
 				Audio.lib.level11Rotator.audioSource = as2;
-				rotatorSoundId = Audio.playSound(Audio.lib.level11Rotator, true, type: MixerGroup.SFX);
+				rotatorSoundId = Audio.playSound(Audio.lib.level11Rotator, true, mixerGroup: MixerGroup.SFX);
 			}
 
 			// The cylinder animation is restarted whenever it ends, so it rotates for as long as

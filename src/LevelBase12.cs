@@ -1,5 +1,4 @@
 using UnityEngine;
-using Assets.Scripts.GlobalInEditorCode;
 
 /// <summary>
 /// Holds static handles to this level's scene objects and groups them into arrays. Every field

@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.Rendering;
-using PuzzleCreatorCutscene;
 
 /// <summary>
 /// Static registry of this level's scene elements, filled by initLevel. Every field stays null

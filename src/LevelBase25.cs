@@ -1,5 +1,3 @@
-using ECE;
-using EGE.Common;
 
 /// <summary>
 /// Holds every scene element of this level as a static field, so all fields stay unset until

@@ -1,5 +1,4 @@
 using UnityEngine;
-using BoxGUI;
 
 /// <summary>
 /// Per-level setup for level 5. All handles are static, so they are shared by every user of the

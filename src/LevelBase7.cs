@@ -441,4 +441,17 @@ public class LevelBase7 : LevelBase
 	public static Element[] ClockNumberZoomList;
 
 	public static Element[] LockRotatorList;
+
+	// Hint indices for Game.currentPuzzle, in the order Level7 solves the steps.
+	public const int warningObjSimon = 0;
+
+	public const int warningObjStarPlacement = 1;
+
+	public const int warningObjClock = 2;
+
+	public const int warningObjHandle = 3;
+
+	public const int warningObjNumbers = 4;
+
+	public const int warningObjDoor = 5;
 }

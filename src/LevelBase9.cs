@@ -5,7 +5,6 @@ using UnityEngine.Purchasing;
 using UnityEngine.Analytics;
 using UnityEngine.SceneManagement;
 using UnityEngine.EventSystems;
-using UnityEngine.Advertisements;
 
 /// <summary>
 /// Holds every scene object one level uses, each stored in a static field, plus lists that group

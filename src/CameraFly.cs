@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Marks the free-fly camera referenced by Game.flyCamera.
+/// </summary>
+public class CameraFly : MonoBehaviour
+{
+}

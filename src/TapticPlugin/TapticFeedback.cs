@@ -1,0 +1,16 @@
+namespace TapticPlugin
+{
+    public enum ImpactFeedback
+    {
+        Light,
+        Medium,
+        Heavy
+    }
+
+    public enum NotificationFeedback
+    {
+        Success,
+        Warning,
+        Error
+    }
+}
