@@ -392,11 +392,13 @@ public partial class LevelBase : MonoBehaviour {
     }
 
     /// <summary>
-    /// Uniform hotspots: current over the interval, rounded. Otherwise the nearest listed one.
+    /// Uniform hotspots: current over the interval, rounded; repeating ones wrap, so a dial
+    /// snapped to 1 rests on hotspot 0. Otherwise the nearest listed one.
     /// </summary>
     public static int getCurrentHotspot(Element e) {
         if (e.hotspotType != HotspotType.None) {
-            return Mathf.FloorToInt(e.current / hotspotIntervalSize(e) + 0.5f);
+            int hotspot = Mathf.FloorToInt(e.current / hotspotIntervalSize(e) + 0.5f);
+            return e.hotspotType == HotspotType.RepeatUniform ? hotspot % e.hotspotCount : hotspot;
         }
         return getHotspot(e);
     }

@@ -54,6 +54,12 @@ namespace UnityEngine
                 Play();
         }
 
+        // Disabling the source stops it.
+        private void OnDisable()
+        {
+            started = false;
+        }
+
         // Plays from the start of the clip; with no clip nothing plays.
         public void Play()
         {

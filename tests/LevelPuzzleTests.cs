@@ -1,0 +1,116 @@
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+// One puzzle of each level written for issue 5, solved with touches after the level starts from
+// the menu. The save (written by the game's own save code) has the tutorial finished and packs 3
+// and 4 bought.
+public class LevelPuzzleTests : GameRun
+{
+    public LevelPuzzleTests()
+    {
+        PlayerSave.current = new PlayerSave();
+        PlayerSave.current.tutorialFinished = true;
+        PlayerSave.current.bonusUnlocked[0] = PlayerSave.current.bonusUnlocked[1] = 1;
+        PlayerSave.flush();
+        PlayerSave.current = null;
+    }
+
+    // Level n from the menu's level dialog, run until its intro is over.
+    static void StartLevel(int n)
+    {
+        Assert.True(RunUntil(() => Find("startScreen") != null && Find("fadeOverlay") == null));
+        Get<Menu>().showLevelDialog((n - 1) / 5);
+        Find("levelButton" + ((n - 1) % 5 + 1)).GetComponent<Button>().onClick.Invoke();
+        Assert.True(RunUntil(() => Game.instance != null && Game.currentSelectedLevel == n - 1 && Game.instance.cage.name == "Cage_" + n));
+        Assert.True(RunUntil(() => Game.instance.fadeScreenRefrence.state == FadeState.Idle && !Game.hideHud, 15f));
+    }
+
+    // The blank art puts every collider on the cage's origin, more than Game's 100 ray hits: the
+    // finger goes down on the element held in front of them, off the centre line, and moves on
+    // and lifts with the element back in its place.
+    static void TouchAside(Element e, Vector2 by, float wait, int steps = 10)
+    {
+        Transform cam = Game.instance.sceneCamera.transform, t = e.gameObject.transform;
+        Vector3 still = t.localPosition;
+        t.position = cam.position + cam.forward * 1.2f + cam.right * 0.3f;
+        Vector2 at = ScreenPoint(e.gameObject);
+        EngineHost.SetTouches(new Touch { fingerId = 0, position = at, phase = TouchPhase.Began });
+        EngineHost.Step();
+        t.localPosition = still;
+        for (int i = 1; by != Vector2.zero && i <= steps; i++)
+        {
+            EngineHost.SetTouches(new Touch { fingerId = 0, position = at + by * i / steps, deltaPosition = by / steps, phase = TouchPhase.Moved });
+            EngineHost.Step();
+        }
+        EngineHost.SetTouches(new Touch { fingerId = 0, position = at + by, phase = TouchPhase.Ended });
+        EngineHost.Step();
+        Run(wait);
+    }
+
+    static void TapAside(Element e, float wait) => TouchAside(e, Vector2.zero, wait);
+
+    static void NoErrors() =>
+        Assert.DoesNotContain(Debug.history, line => line.StartsWith("Exception") || line.StartsWith("Error"));
+
+    [Fact]
+    public void Level11ButtonsInTheirOrderOpenTheSquareBox()
+    {
+        StartLevel(11);
+        Assert.Equal(0, Game.currentPuzzle);
+        foreach (Element b in new[] { Level11.button2, Level11.button1, Level11.button4, Level11.button3 }) TapAside(b, 0.3f);
+        Assert.True(RunUntil(() => Game.currentPuzzle == 1, 10f));
+        Assert.True(Level11.squarePickup.usable);
+        TapAside(Level11.squarePickup, 0.1f);
+        Assert.Contains(Level11.itemSquare, LevelBase.inventory);
+        Assert.False(Level11.squarePickup.visible);
+        NoErrors();
+    }
+
+    [Fact]
+    public void Level17SwappersInPlaceRunTheLineMover()
+    {
+        StartLevel(17);
+        Assert.Equal(0, Game.currentPuzzle);
+        foreach (var pair in new[] { (1, 5), (2, 7), (4, 8), (7, 9), (8, 9) })
+        {
+            TapAside(Level17.parentSwapperList[pair.Item1 - 1], 0.5f);
+            TapAside(Level17.parentSwapperList[pair.Item2 - 1], 0.5f);
+        }
+        Assert.True(Level17.moverOn.visible);
+        Assert.False(Level17.moverOff.visible);
+        Assert.True(RunUntil(() => Level17.leverDropHelp2.usable, 10f));
+        NoErrors();
+    }
+
+    [Fact]
+    public void Level18MoversInOrderOpenTheSmallSlider()
+    {
+        StartLevel(18);
+        // The sliding puzzle's shortest solution: the movers to tap, each next to the free slot.
+        foreach (int n in new[] { 4, 3, 2, 1, 7, 5, 8, 6, 3, 2, 1, 4, 5, 8 })
+        {
+            Assert.False(Level18.sliderSmall.usable);
+            TapAside(Level18.moverList[n - 1], 0.1f);
+        }
+        Assert.True(RunUntil(() => Level18.sliderSmall.usable, 2f));
+        Assert.All(Level18.moverList, m => Assert.False(m.usable));
+        NoErrors();
+    }
+
+    [Fact]
+    public void Level20GearSliderPushedToItsEndGivesTheGear()
+    {
+        StartLevel(20);
+        Assert.Equal(0, Game.currentPuzzle);
+        TouchAside(Level20.gearSlider, new Vector2(Screen.width * 0.2f, 0), 1f);
+        Assert.Equal(0, Game.currentPuzzle);
+        Assert.False(Level20.gearSliderAnim.usable);
+        TouchAside(Level20.gearSlider, new Vector2(Screen.width * 0.2f, 0), 1f);
+        Assert.True(RunUntil(() => Game.currentPuzzle == 1, 2f));
+        Assert.Equal(10, Level20.gearSlider.commitedHotspot);
+        TapAside(Level20.gearSliderAnim, 0.1f);
+        Assert.Contains(Level20.itemGear, LevelBase.inventory);
+        NoErrors();
+    }
+}
