@@ -178,7 +178,7 @@ public static class Scenes
         NotesScreen notes = Add<NotesScreen>("notesScreen", ui);
         GameObject letter = Obj("note", notes.transform, false);
         grid = Obj("notesGrid", notes.transform, !inGame);
-        ScrollRect scroll = Add<ScrollRect>("scrollView", grid.transform);
+        ScrollRect scroll = grid.AddComponent<ScrollRect>(); // the grid scrolls: hideNotes hides it, ShowNotesScreen shows it again
         Obj("Content", scroll.transform);
         Image prefab = Add<Image>("scrollNote", Obj("prefabs", notes.transform, false).transform);
         Add<Image>("NoteImage", Add<Image>("OpenedBackground", prefab.transform).transform);
@@ -186,7 +186,7 @@ public static class Scenes
         List<object> values = new List<object> {
             "note", letter, "notesGrid", grid, "scrollNote", Rect(prefab), "LetterText", Add<Text>("LetterText", letter.transform),
             "scrollView", Wire(scroll.gameObject.AddComponent<NotePageScroll>(), "pageCount", (float)NoteCount),
-            "noteText", Add<Text>("noteText", Add<Image>("caption", grid.transform).transform),
+            "noteText", Add<Text>("noteText", Add<Image>("caption", notes.transform).transform), // shown with a found note too, so not in the grid
             "popInTime", 0.3f, "closedTime", 0.8f, "openTime", 1.1f, "paperUpTime", 1.8f, "paperDownTime", 2.4f, "hideTime", 0.4f,
             "objectToHideWhenNoteShown", inGame ? new[] { Obj("notesButtons", grid.transform) } : new GameObject[0] };
         foreach (string part in "LetterClosed LetterOpenTop LetterPaper LetterTop LetterTopTop".Split(' '))

@@ -201,7 +201,7 @@ public class hintAdScreen : MonoBehaviour
                     iapScreen.gameObject.SetActive(true);
                 }
             }
-            if (purchase.product == "com.elretra.thebirdcage.noads")
+            if (purchase.product == "com.elretra.thebirdcage.noads" || purchase.product == "com.elretra.thebirdcage.vip")
             {
                 spinnerScreen.gameObject.SetActive(false);
                 optionsButton.SetActive(true);

@@ -19,6 +19,12 @@ public abstract class GameRun : IDisposable
     {
         Directory.CreateDirectory(saveFolder);
         Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", saveFolder);
+        StartAgain();
+    }
+
+    // A new start of the program (the app closed and opened again): the save folder is kept.
+    protected static void StartAgain()
+    {
         EngineHost.Reset();
         ResetStatics();
         Scenes.Register();
