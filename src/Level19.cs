@@ -1111,7 +1111,7 @@ public class Level19 : LevelBase19
 	/// a point. The return value is the nearer end of the current line, or iPoint when no line is
 	/// taken.
 	/// </summary>
-	private static int dragAlongFork(Element[] grid,Element slider,int[][] lines,int[][] points, int[] layout, Vector3 localMovement, ref int iPoint, ref int iLine, float turnRadius = 0.001f,float time = 0.1f)
+	internal static int dragAlongFork(Element[] grid,Element slider,int[][] lines,int[][] points, int[] layout, Vector3 localMovement, ref int iPoint, ref int iLine, float turnRadius = 0.001f,float time = 0.1f)
 	{
 		Vector3 desiredPosition = slider.gameObject.transform.position + localMovement;
 		// translate movement vector to get local cardinal direction vector

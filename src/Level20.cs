@@ -30,7 +30,7 @@ public class Level20 : LevelBase20
 	private static bool gem3Freed;
 
 	/// <summary>
-	/// A board of tokens sliding between slots, driven by dragAlongFork. The slots lie on a grid
+	/// A board of tokens sliding between slots, driven by Level19.dragAlongFork. The slots lie on a grid
 	/// five columns wide and are numbered row by row from 1, so slot n is at column (n-1)%5 and
 	/// row (n-1)/5. Neighbouring slots are joined by a line unless a wall cuts it. point, line and
 	/// closest hold each token's state for dragAlongFork, point and closest as indices into grid.
@@ -628,7 +628,7 @@ public class Level20 : LevelBase20
 				}
 			}
 
-			b.closest[i] = dragAlongFork(b.grid, b.tokens[i], b.pointLines, b.linePoints, layout, localMovement, ref b.point[i], ref b.line[i], 0.001f, sliderPuzzleSnapSpeed);
+			b.closest[i] = Level19.dragAlongFork(b.grid, b.tokens[i], b.pointLines, b.linePoints, layout, localMovement, ref b.point[i], ref b.line[i], 0.001f, sliderPuzzleSnapSpeed);
 
 			if (type == InteractionEvent.DragEnd)
 			{
@@ -665,147 +665,6 @@ public class Level20 : LevelBase20
 			}
 		}
 		return settled;
-	}
-
-
-	private static float dragAlongPointsVibrationCounter = 0f;
-	/// <summary>
-	/// Moves a slider token along a graph of grid points joined by lines. lines is indexed by
-	/// point and lists the lines meeting there; points is indexed by line and holds its two end
-	/// points. iPoint is -1 while the token sits on a line, and iLine is -1 while it rests on a
-	/// point. Points in layout cannot be entered. The return value is the nearer end of the
-	/// current line, or iPoint when no line is taken.
-	/// </summary>
-	private static int dragAlongFork(Element[] grid,Element slider,int[][] lines,int[][] points, int[] layout, Vector3 localMovement, ref int iPoint, ref int iLine, float turnRadius = 0.001f,float time = 0.1f)
-	{
-		Vector3 desiredPosition = slider.gameObject.transform.position + localMovement;
-		// translate movement vector to get local cardinal direction vector
-		Vector3 lMoveNorm = desiredPosition - slider.gameObject.transform.position;
-
-		int closestPoint = iPoint;
-
-		// start on point
-		if(iPoint != -1)
-		{
-			// A line is chosen only when the drag has a positive cosine with it. Moves at 90
-			// degrees or more from every open line leave the token resting on its point.
-			float lineBestCosine = 0;
-
-			// for each line on this point
-			for(int i = 0; i < lines[iPoint].Length; i++)
-			{
-				int currentLine = lines[iPoint][i];
-
-				// start and stop point of this line
-				int p1Pos = points[currentLine][0];
-				int p2Pos = points[currentLine][1];
-
-				Vector3 vectorToCompare = Vector3.zero;
-				// which side of this line is the move towards
-				if(p1Pos != iPoint)
-				{// this point is p2Pos
-					vectorToCompare = grid[p1Pos].gameObject.transform.position -grid[iPoint].gameObject.transform.position;
-				}
-				else if(p2Pos != iPoint)
-				{// this point is p1Pos
-					vectorToCompare = grid[p2Pos].gameObject.transform.position -grid[iPoint].gameObject.transform.position;
-				}
-				// Points listed in layout are blocked only as targets, never as the point the
-				// token stands on.
-				bool specialBlock = false;
-				for(int x = 0; x < layout.Length; x ++)
-				{
-					if(layout[x] == p1Pos && p1Pos != iPoint)
-					{
-						specialBlock = true;
-					}
-					if(layout[x] == p2Pos && p2Pos != iPoint)
-					{
-						specialBlock = true;
-					}
-				}
-
-				float cosine = Vector3.Dot(lMoveNorm.normalized, vectorToCompare.normalized);
-
-				// manage
-				if(cosine > 0 && cosine > lineBestCosine && specialBlock == false)
-				{
-					iLine = currentLine;
-					lineBestCosine = cosine;
-				}
-			}
-
-			// reset point if move was found
-			if(lineBestCosine > 0)
-			{
-				iPoint = -1;
-			}
-		}
-
-		// move along line(s)
-		if(iLine != -1)
-		{
-			// p1 and p2 of the line
-			int p1Pos = points[iLine][0];
-			int p2Pos = points[iLine][1];
-
-			// vector to compare
-			Vector3 lLineNorm = grid[p1Pos].gameObject.transform.position - grid[p2Pos].gameObject.transform.position;
-
-			// Step length scales with line length over time.
-			float sliderMovement = lLineNorm.magnitude / time * localMovement.magnitude;
-
-			dragAlongPointsVibrationCounter+=sliderMovement;
-			// at most one vibrate per call however large the movement
-			if(dragAlongPointsVibrationCounter >0.05f)
-			{
-				dragAlongPointsVibrationCounter = 0f;
-				LevelBase.vibrate();
-			}
-
-			// A positive cosine moves the token toward the first point of the pair and a negative
-			// one toward the second.
-			float lineCosine = Vector3.Dot(lMoveNorm.normalized, lLineNorm.normalized);
-
-			// move in
-			if(lineCosine > 0)
-			{
-				slider.gameObject.transform.position = Vector3.MoveTowards(slider.gameObject.transform.position, grid[p1Pos].gameObject.transform.position,sliderMovement*Mathf.Abs(lineCosine));
-			}
-
-			// move out
-			if(lineCosine< 0)
-			{
-				slider.gameObject.transform.position = Vector3.MoveTowards(slider.gameObject.transform.position, grid[p2Pos].gameObject.transform.position,sliderMovement*Mathf.Abs(lineCosine));
-			}
-
-			float d1 = (slider.gameObject.transform.position - grid[p1Pos].gameObject.transform.position).magnitude;
-			float d2 = (slider.gameObject.transform.position - grid[p2Pos].gameObject.transform.position).magnitude;
-
-			// decide if a new point was taken
-			if(LevelBase.closeEnough(d1,0,turnRadius))
-			{
-				iLine = -1;
-				iPoint = p1Pos;
-			}
-			else if(LevelBase.closeEnough(d2,0,turnRadius))
-			{
-				iLine = -1;
-				iPoint = p2Pos;
-			}
-
-			// evaluate closest point
-			if(d1 < d2)
-			{
-				closestPoint = p1Pos;
-			}
-			else
-			{
-				closestPoint = p2Pos;
-			}
-		}
-
-		return closestPoint;
 	}
 
 
