@@ -202,8 +202,6 @@ public class PlayTests : GameRun
     public static IEnumerable<object[]> AllLevels =>
         Enumerable.Range(0, 25).Concat(new[] { 999, 1000 }).Select(sel => new object[] { sel });
 
-    // Levels 18 and 20 (sel 17, 19): while their logic is missing the build has stand-ins, and
-    // these cases test only what the stand-in does.
     [Theory]
     [MemberData(nameof(AllLevels))]
     public void EveryLevelLoadsFromTheStartAndAnswersTouches(int sel)
