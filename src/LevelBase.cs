@@ -823,6 +823,8 @@ public partial class LevelBase : MonoBehaviour {
             Game.switchZoomCamera(camera);
         }
 
+        // Each finish tells the menu afresh which dialog to show.
+        Game.gameToMenu = Game.gameToMenuStartScreen();
         int level = Game.currentSelectedLevel;
         PlayerSave save = PlayerSave.current;
         if (level == Game.TutorialLevelIndex) {

@@ -373,7 +373,6 @@ public class Menu : MonoBehaviour
         if (Game.gameToMenu.packFinishDialog != -1) {
 			FadeToScreen(System.Array.IndexOf(screens, levelSelectScreen));
 			packFinishDialog[Game.gameToMenu.packFinishDialog].SetActive(true);
-			Game.gameToMenu.packFinishDialog = -1;
 		} else if (Game.gameToMenu.packFinishDialog == -1 && Game.gameToMenu.gameFinishDialog) {
 			FadeToScreen(System.Array.IndexOf(screens, levelSelectScreen));
 			gameFinishDialog.SetActive(true);
