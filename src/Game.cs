@@ -2501,6 +2501,7 @@ public class Game : MonoBehaviour {
 
             // Play sound file if we snapped to a new hotspot
             if (reachedNewHotspot) {
+                LevelBase.vibrateElement(currentElement);
                 AudioTag tag = currentElement.gameObject.GetComponent<AudioTag>();
                 if (tag != null && tag.hotspot.Length > 0) {
                     Audio.playRandomSound(tag.hotspot, false, false, MixerGroup.SFX);

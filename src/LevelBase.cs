@@ -84,6 +84,7 @@ public partial class LevelBase : MonoBehaviour {
         changeRelative = Vector2.zero;
 
         vibrationStrength.Clear();
+        dragTracks.Clear();
         cagePlaceAnimationStage = 0;
     }
 
@@ -880,8 +881,8 @@ public partial class LevelBase : MonoBehaviour {
     // Haptics
 
     /// <summary>
-    /// Gives the element haptic ticks of the given strength (6 light, 10 medium, 20 heavy); the
-    /// helpers that move it tick through vibrateElement.
+    /// Gives the element haptic ticks of the given strength (6 light, 10 medium, 20 heavy) when it
+    /// reaches a new hotspot (Game calls vibrateElement then).
     /// </summary>
     public static void useVibration(Element e, int strength = 10) {
         vibrationStrength[e] = strength;
