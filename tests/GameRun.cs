@@ -1,10 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Reflection.Emit;
 using UnityEngine;
 using UnityEngine.SceneManagement;
+using UnityEngine.UI;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -66,27 +68,119 @@ public abstract class GameRun : IDisposable
     protected static T Get<T>() where T : UnityEngine.Object => UnityEngine.Object.FindObjectOfType<T>();
     protected static string[] LoadedScenes() => Enumerable.Range(0, SceneManager.sceneCount).Select(i => SceneManager.GetSceneAt(i).name).ToArray();
 
+    protected static IEnumerable<Element> Elements() => LevelBase.elements.Take(LevelBase.elementCount);
+
+    protected static void NoErrors() =>
+        Assert.DoesNotContain(Debug.history, line => line.StartsWith("Exception") || line.StartsWith("Error"));
+
+    // The scenes loaded from now on, by name in order (until the next start).
+    protected static List<string> ScenesLoaded()
+    {
+        List<string> loaded = new List<string>();
+        SceneManager.sceneLoaded += (scene, mode) => loaded.Add(scene.name);
+        return loaded;
+    }
+
+    // A save written by the game's own save code before the start reads it.
+    protected static void Save(Action<PlayerSave> fill)
+    {
+        PlayerSave.current = new PlayerSave();
+        fill(PlayerSave.current);
+        PlayerSave.flush();
+        PlayerSave.current = null;
+    }
+
+    // What the save file holds now, read by the game's own code.
+    protected static PlayerSave Saved()
+    {
+        PlayerSave playing = PlayerSave.current;
+        PlayerSave.current = null;
+        PlayerSave.init();
+        PlayerSave saved = PlayerSave.current;
+        PlayerSave.current = playing;
+        return saved;
+    }
+
+    // Menu.FadeToScreen's index order (Menu.Start).
+    protected static readonly string[] screens = { "startScreen", "levelSelectScreen", "gameModeScreen", "optionsScreen", "settingsScreen",
+        "moreGamesScreen", "creditsScreen", "noCameraScreen", "buyNoAdsScreen", "notesScreen", "crossPromoScreen", "rateNowScreen" };
+
+    // The menu shows this screen alone, its fade over.
+    protected static bool OnScreen(string name) =>
+        Find("fadeOverlay") == null && screens.Where(s => Find(s) != null).SequenceEqual(new[] { name });
+
+    protected static void WaitForMenu(float seconds = 30f) => Assert.True(RunUntil(() => OnScreen("startScreen"), seconds));
+
+    protected static void BackToMenu(float seconds = 30f)
+    {
+        Game.instance.BackToMainMenu();
+        WaitForMenu(seconds);
+    }
+
+    // Level n (1-25) from its pack's level dialog.
+    protected static void PickLevel(int n)
+    {
+        Get<Menu>().showLevelDialog((n - 1) / 5);
+        Find("levelButton" + ((n - 1) % 5 + 1)).GetComponent<Button>().onClick.Invoke();
+    }
+
+    // Level n (as its cage is named: 1-25, 1000 the tutorial, 1001 the epilogue) is in play: its cage
+    // and bird (eagle, dove) are in, the fade and the camera's intro are over. With blank art a level
+    // may find a puzzle solved at once and zoom to it (level 4 and the epilogue): the intro goes on
+    // only while the camera is not zoomed, so the back key returns to it.
+    protected static void WaitForLevel(int n, float seconds)
+    {
+        Assert.True(RunUntil(() => Game.instance != null && Game.currentSelectedLevel == n - 1 && Game.instance.cage.name == "Cage_" + n
+            && (Game.bird != null || Game.eagle != null || Game.dove != null) && Game.instance.fadeScreenRefrence.state == FadeState.Idle
+            && (!Game.instance.isCamInIntroMode() || Game.cameraZoomed), seconds));
+        if (Game.cameraZoomed) PressBack();
+        Assert.True(RunUntil(() => !Game.instance.isCamInIntroMode() && !Game.hideHud, seconds));
+    }
+
+    protected static void PressBack()
+    {
+        EngineHost.PressKey(KeyCode.Escape);
+        EngineHost.Step();
+    }
+
     // Where an object shows on screen through the level's camera (touches are screen pixels).
     protected static Vector2 ScreenPoint(GameObject g) =>
         (Vector2)Game.instance.sceneCamera.WorldToScreenPoint(g.transform.position) / CustomSizeRenderTarget.screenPercentage;
 
+    // Blank art sits at the cage's origin: the element is moved in front of the camera, off the
+    // line through the middle of the screen (at distance along the ray through that point).
+    // Returns where it shows on screen.
+    protected static Vector2 PlaceInFront(Element e, float right = 0.3f, float up = 0f, float distance = 0f)
+    {
+        Transform cam = Game.instance.sceneCamera.transform;
+        Vector3 offset = cam.forward * 1.2f + cam.right * right + cam.up * up;
+        e.gameObject.transform.position = cam.position + (distance > 0f ? offset.normalized * distance : offset);
+        return ScreenPoint(e.gameObject);
+    }
+
     // One finger down at from, moved to to in steps, lifted there: a frame each, then a frame without.
     protected static void Drag(Vector2 from, Vector2 to, int steps = 10)
     {
-        Touch(from, Vector2.zero, TouchPhase.Began);
+        Touch(TouchPhase.Began, from);
         for (int i = 1; i <= steps; i++)
-            Touch(Vector2.Lerp(from, to, (float)i / steps), (to - from) / steps, TouchPhase.Moved);
-        Touch(to, Vector2.zero, TouchPhase.Ended);
-        EngineHost.Step();
+            Touch(TouchPhase.Moved, Vector2.Lerp(from, to, (float)i / steps), (to - from) / steps);
+        Lift(to);
     }
 
     protected static void Tap(Vector2 at) => Drag(at, at, 0);
     protected static void Tap(Element e) => Tap(ScreenPoint(e.gameObject));
     protected static void Drag(Element e, Vector2 by, int steps = 10) => Drag(ScreenPoint(e.gameObject), ScreenPoint(e.gameObject) + by, steps);
 
-    static void Touch(Vector2 at, Vector2 delta, TouchPhase phase)
+    // One finger, a frame.
+    protected static void Touch(TouchPhase phase, Vector2 at, Vector2 delta = default(Vector2))
     {
         EngineHost.SetTouches(new Touch { fingerId = 0, position = at, deltaPosition = delta, phase = phase });
+        EngineHost.Step();
+    }
+
+    protected static void Lift(Vector2 at)
+    {
+        Touch(TouchPhase.Ended, at);
         EngineHost.Step();
     }
 }

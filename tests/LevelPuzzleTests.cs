@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.UI;
 using Xunit;
 
 // One puzzle of each level written for issue 5, solved with touches after the level starts from
@@ -9,21 +8,15 @@ public class LevelPuzzleTests : GameRun
 {
     public LevelPuzzleTests()
     {
-        PlayerSave.current = new PlayerSave();
-        PlayerSave.current.tutorialFinished = true;
-        PlayerSave.current.bonusUnlocked[0] = PlayerSave.current.bonusUnlocked[1] = 1;
-        PlayerSave.flush();
-        PlayerSave.current = null;
+        Save(s => { s.tutorialFinished = true; s.bonusUnlocked[0] = s.bonusUnlocked[1] = 1; });
     }
 
     // Level n from the menu's level dialog, run until its intro is over.
     static void StartLevel(int n)
     {
-        Assert.True(RunUntil(() => Find("startScreen") != null && Find("fadeOverlay") == null));
-        Get<Menu>().showLevelDialog((n - 1) / 5);
-        Find("levelButton" + ((n - 1) % 5 + 1)).GetComponent<Button>().onClick.Invoke();
-        Assert.True(RunUntil(() => Game.instance != null && Game.currentSelectedLevel == n - 1 && Game.instance.cage.name == "Cage_" + n));
-        Assert.True(RunUntil(() => Game.instance.fadeScreenRefrence.state == FadeState.Idle && !Game.hideHud, 15f));
+        WaitForMenu();
+        PickLevel(n);
+        WaitForLevel(n, 15f);
     }
 
     // The blank art puts every collider on the cage's origin, more than Game's 100 ray hits: the
@@ -31,27 +24,18 @@ public class LevelPuzzleTests : GameRun
     // and lifts with the element back in its place.
     static void TouchAside(Element e, Vector2 by, float wait, int steps = 10)
     {
-        Transform cam = Game.instance.sceneCamera.transform, t = e.gameObject.transform;
+        Transform t = e.gameObject.transform;
         Vector3 still = t.localPosition;
-        t.position = cam.position + cam.forward * 1.2f + cam.right * 0.3f;
-        Vector2 at = ScreenPoint(e.gameObject);
-        EngineHost.SetTouches(new Touch { fingerId = 0, position = at, phase = TouchPhase.Began });
-        EngineHost.Step();
+        Vector2 at = PlaceInFront(e);
+        Touch(TouchPhase.Began, at);
         t.localPosition = still;
         for (int i = 1; by != Vector2.zero && i <= steps; i++)
-        {
-            EngineHost.SetTouches(new Touch { fingerId = 0, position = at + by * i / steps, deltaPosition = by / steps, phase = TouchPhase.Moved });
-            EngineHost.Step();
-        }
-        EngineHost.SetTouches(new Touch { fingerId = 0, position = at + by, phase = TouchPhase.Ended });
-        EngineHost.Step();
+            Touch(TouchPhase.Moved, at + by * i / steps, by / steps);
+        Touch(TouchPhase.Ended, at + by);
         Run(wait);
     }
 
     static void TapAside(Element e, float wait) => TouchAside(e, Vector2.zero, wait);
-
-    static void NoErrors() =>
-        Assert.DoesNotContain(Debug.history, line => line.StartsWith("Exception") || line.StartsWith("Error"));
 
     [Fact]
     public void Level11ButtonsInTheirOrderOpenTheSquareBox()

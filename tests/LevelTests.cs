@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using UnityEngine;
-using UnityEngine.UI;
 using Xunit;
 
 // Levels played from the start screen to their end by touches through Game's ray cast. The art
@@ -11,7 +10,7 @@ public class LevelTests : GameRun
     [Fact]
     public void TheTutorialIsPlayedToItsEndAndLeadsToLevel1()
     {
-        StartLevel(s => { }, 0, 1);
+        StartLevel(s => { }, 1, 1000);
         Assert.Equal(999, Game.currentSelectedLevel);
 
         // The doors: zoom in, press the button; the key hole opens.
@@ -49,7 +48,7 @@ public class LevelTests : GameRun
     [Fact]
     public void Level1IsPlayedToItsEndAndAWrongCombinationOpensNothing()
     {
-        StartLevel(s => s.tutorialFinished = true, 0, 1);
+        StartLevel(s => s.tutorialFinished = true, 1, 1);
         Assert.Equal(0, Game.currentSelectedLevel);
 
         // The locks: both sliders pulled open free the triangle key.
@@ -100,7 +99,7 @@ public class LevelTests : GameRun
     public void Level16IsPlayedToItsEndAndTheEagleFlies()
     {
         // The eagle pack was bought earlier (the save says so).
-        StartLevel(s => { s.tutorialFinished = true; s.bonusUnlocked[1] = 1; }, 3, 1);
+        StartLevel(s => { s.tutorialFinished = true; s.bonusUnlocked[1] = 1; }, 16, 16);
         Assert.Equal(15, Game.currentSelectedLevel);
 
         // Four rotators of three rings (eight steps, 133 px of sideways drag a step) free the
@@ -159,7 +158,7 @@ public class LevelTests : GameRun
             s.tutorialFinished = true;
             s.bonusUnlocked[2] = 1;
             for (int i = 0; i < 25; i++) if (i != 23) s.levelsFinished[i] = 1;
-        }, 4, 4);
+        }, 24, 24);
         Assert.Equal(23, Game.currentSelectedLevel);
 
         // Letter rotators at 4, 5, 0, 1 (of six) open the first valve's door. These rotators
@@ -248,21 +247,17 @@ public class LevelTests : GameRun
         Assert.True(Game.gameToMenu.gameFinishDialog);
     }
 
-    // From the start screen, on a save the game's own code wrote: the pack, then its level
-    // button; returns once the level's intro is over.
-    void StartLevel(Action<PlayerSave> save, int pack, int button)
+    // From the start screen, on the given save: level pick from the menu; returns once level n (the
+    // one the pick loads, as its cage is named) is in play.
+    void StartLevel(Action<PlayerSave> save, int pick, int n)
     {
-        PlayerSave.current = new PlayerSave();
-        save(PlayerSave.current);
-        PlayerSave.flush();
-        PlayerSave.current = null;
-        Assert.True(RunUntil(() => Find("startScreen") != null && Find("levelSelectScreen") == null && Find("fadeOverlay") == null));
-        Get<Menu>().showLevelDialog(pack);
-        Find("levelButton" + button).GetComponent<Button>().onClick.Invoke();
-        Assert.True(RunUntil(() => Game.instance != null && Game.instance.fadeScreenRefrence.state == FadeState.Idle && !Game.instance.isCamInIntroMode(), 20f));
+        Save(save);
+        WaitForMenu();
+        PickLevel(pick);
+        WaitForLevel(n, 20f);
         // Blank art puts the zoom cameras at the cage origin, inside the cage's inside collider,
         // where Game picks nothing: they stand outside the cage here, looking at it.
-        foreach (Element cam in LevelBase.elements.Take(LevelBase.elementCount).Where(e => e.localName.StartsWith("cam") && !e.localName.Contains("#")))
+        foreach (Element cam in Elements().Where(e => e.localName.StartsWith("cam") && !e.localName.Contains("#")))
         {
             cam.gameObject.transform.position = new Vector3(0f, 0.5f, 2f);
             cam.gameObject.transform.rotation = Quaternion.LookRotation(-cam.gameObject.transform.position);
@@ -277,18 +272,7 @@ public class LevelTests : GameRun
         Assert.Equal(next, Game.currentSelectedLevel);
         Assert.Equal(FadeState.ToBlack, Game.instance.fadeScreenRefrence.state);
         Assert.True(RunUntil(() => door.current == 1f && flies(), 5f));
-        Assert.DoesNotContain(Debug.history, line => line.StartsWith("Exception") || line.StartsWith("Error"));
-    }
-
-    // The save on disk, read by the game's own code.
-    static PlayerSave Saved()
-    {
-        PlayerSave live = PlayerSave.current;
-        PlayerSave.current = null;
-        PlayerSave.init();
-        PlayerSave saved = PlayerSave.current;
-        PlayerSave.current = live;
-        return saved;
+        NoErrors();
     }
 
     // Blank parts all sit at the cage origin: the one touched next is set in front of the camera
@@ -300,9 +284,7 @@ public class LevelTests : GameRun
         if (fronted != null) fronted.gameObject.transform.position = frontedFrom;
         fronted = e;
         frontedFrom = e.gameObject.transform.position;
-        Transform cam = Game.instance.sceneCamera.transform;
-        e.gameObject.transform.position = cam.position + cam.forward * 1.2f + cam.right * 0.3f;
-        return ScreenPoint(e.gameObject);
+        return PlaceInFront(e);
     }
 
     void TapOn(Element e) { Tap(Front(e)); Run(0.2f); }
@@ -310,7 +292,7 @@ public class LevelTests : GameRun
     void DragOn(Element e, float dx, float dy) { Vector2 at = Front(e); Drag(at, at + new Vector2(dx, dy)); Run(0.2f); }
     void DropOn(Element item, Element place) { Vector2 at = Front(place); Drag(ScreenPoint(item.gameObject), at); Run(0.2f); }
     static void Swipe(float dx) { Vector2 at = new Vector2(Screen.width / 2, Screen.height * 0.9f); Drag(at - new Vector2(dx / 2, 0), at + new Vector2(dx / 2, 0), 20); Run(2f); }
-    static void Back() { EngineHost.PressKey(KeyCode.Escape); EngineHost.Step(); Run(1f); }
+    static void Back() { PressBack(); Run(1f); }
 
     // Turns an element by the given turns, counter-clockwise on screen positive: the finger goes
     // down on it and circles its resting screen point, which the rotate drags turn round (an
@@ -321,18 +303,15 @@ public class LevelTests : GameRun
         Vector2 at = Front(e);
         Vector2 r = at - centre;
         Vector2 last = at;
-        EngineHost.SetTouches(new Touch { fingerId = 0, position = at, phase = TouchPhase.Began });
-        EngineHost.Step();
+        Touch(TouchPhase.Began, at);
         for (int i = 1; i <= 40; i++)
         {
             float a = turns * 2f * Mathf.PI * i / 40f;
             Vector2 p = centre + new Vector2(r.x * Mathf.Cos(a) - r.y * Mathf.Sin(a), r.x * Mathf.Sin(a) + r.y * Mathf.Cos(a));
-            EngineHost.SetTouches(new Touch { fingerId = 0, position = p, deltaPosition = p - last, phase = TouchPhase.Moved });
-            EngineHost.Step();
+            Touch(TouchPhase.Moved, p, p - last);
             last = p;
         }
-        EngineHost.SetTouches(new Touch { fingerId = 0, position = last, phase = TouchPhase.Ended });
-        EngineHost.Step();
+        Touch(TouchPhase.Ended, last);
         Run(0.2f);
     }
 

@@ -5,7 +5,6 @@ using System.Linq;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.Purchasing;
-using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
@@ -13,44 +12,11 @@ using Xunit;
 // Saves are written by the game's own save code before the start reads them.
 public class MenuTests : GameRun
 {
-    // Menu.FadeToScreen's index order (Menu.Start).
-    static readonly string[] screens = { "startScreen", "levelSelectScreen", "gameModeScreen", "optionsScreen", "settingsScreen",
-        "moreGamesScreen", "creditsScreen", "noCameraScreen", "buyNoAdsScreen", "notesScreen", "crossPromoScreen", "rateNowScreen" };
-
-    readonly List<string> loaded = new List<string>();
+    readonly List<string> loaded;
 
     public MenuTests()
     {
-        SceneManager.sceneLoaded += (scene, mode) => loaded.Add(scene.name);
-    }
-
-    static bool OnScreen(string name) =>
-        Find("fadeOverlay") == null && screens.Where(s => Find(s) != null).SequenceEqual(new[] { name });
-
-    static void Save(Action<PlayerSave> fill)
-    {
-        PlayerSave.current = new PlayerSave();
-        fill(PlayerSave.current);
-        PlayerSave.flush();
-        PlayerSave.current = null;
-    }
-
-    // What the save file holds now, read by the game's own code.
-    static PlayerSave Saved()
-    {
-        PlayerSave playing = PlayerSave.current;
-        PlayerSave.current = null;
-        PlayerSave.init();
-        PlayerSave saved = PlayerSave.current;
-        PlayerSave.current = playing;
-        return saved;
-    }
-
-    // Level n (1-25) from its pack's level dialog.
-    static void Pick(int n)
-    {
-        Get<Menu>().showLevelDialog((n - 1) / 5);
-        Find("levelButton" + ((n - 1) % 5 + 1)).GetComponent<Button>().onClick.Invoke();
+        loaded = ScenesLoaded();
     }
 
     // Scene levelScene is running in its environment, past its intro.
@@ -69,16 +35,13 @@ public class MenuTests : GameRun
     // The haptic row is hidden at start (Menu.Start, Game.Start); its label is set all the same.
     static string HapticText() => Find("Canvas").transform.Find("hapticRow/hapticFeedback").GetComponent<Text>().text;
 
-    static void NoErrors() =>
-        Assert.DoesNotContain(Debug.history, line => line.StartsWith("Exception") || line.StartsWith("Error"));
-
     // J1, J2, J8: the start screen, each menu screen faded to by index, the notes browser paged by
     // swipes, the cross-promotion link.
     [Fact]
     public void MenuScreensFadeInTurnAndTheNotesBrowserPages()
     {
         Save(s => s.notesCollected[1] = 1);
-        Assert.True(RunUntil(() => OnScreen("startScreen")));
+        WaitForMenu();
         Menu menu = Get<Menu>();
         for (int i = screens.Length - 1; i >= 0; i--)
         {
@@ -112,7 +75,7 @@ public class MenuTests : GameRun
     public void PicksPassTheLocksTheGemsDialogAndTheTutorial()
     {
         Save(s => { for (int i = 0; i < 74; i++) s.gemsCollected[i] = 1; });
-        Assert.True(RunUntil(() => OnScreen("startScreen")));
+        WaitForMenu();
         Menu menu = Get<Menu>();
         menu.FadeToScreen(1);
         Assert.True(RunUntil(() => OnScreen("levelSelectScreen")));
@@ -152,8 +115,8 @@ public class MenuTests : GameRun
     public void FinishedLevelsAreSavedAndTheNextLoadsThroughAds()
     {
         Save(s => { for (int i = 5; i < 8; i++) s.levelsFinished[i] = 1; });
-        Assert.True(RunUntil(() => OnScreen("startScreen")));
-        Pick(9);
+        WaitForMenu();
+        PickLevel(9);
         Assert.True(RunUntil(() => Playing("Level1000")));
 
         loaded.Clear();
@@ -187,11 +150,11 @@ public class MenuTests : GameRun
     public void TheGameAndTheEpilogueEndInTheirDialogsAndBackToMainMenuReturns()
     {
         Save(s => { s.tutorialFinished = true; for (int i = 0; i < 24; i++) s.levelsFinished[i] = 1; });
-        Assert.True(RunUntil(() => OnScreen("startScreen")));
+        WaitForMenu();
         StandInStore.ApproveNextPurchase();
         Get<Menu>().buyVip();
         Assert.True(RunUntil(() => OnScreen("levelSelectScreen")));
-        Pick(25);
+        PickLevel(25);
         Assert.True(RunUntil(() => Playing("Level25")));
         LevelBase.finishLevel();
         Assert.Equal(1, Saved().levelsFinished[24]);
@@ -210,10 +173,9 @@ public class MenuTests : GameRun
         Assert.NotNull(Find("epilogueFinishDialog"));
         Assert.Null(Find("packFinishDialog4"));
 
-        Pick(1);
+        PickLevel(1);
         Assert.True(RunUntil(() => Playing("Level1")));
-        Game.instance.BackToMainMenu();
-        Assert.True(RunUntil(() => OnScreen("startScreen")));
+        BackToMenu();
         Assert.Equal(new[] { "LevelSelect" }, LoadedScenes());
         Assert.Empty(new[] { "packFinishDialog4", "gameFinishDialog", "epilogueFinishDialog" }.Where(d => Find(d) != null));
         NoErrors();
@@ -224,7 +186,7 @@ public class MenuTests : GameRun
     public void OptionsInTheMenuAndTheGameAreAppliedAndSaved()
     {
         Save(s => s.tutorialFinished = true);
-        Assert.True(RunUntil(() => OnScreen("startScreen")));
+        WaitForMenu();
         Menu menu = Get<Menu>();
         menu.FadeToScreen(3);
         Assert.True(RunUntil(() => OnScreen("optionsScreen")));
@@ -241,7 +203,7 @@ public class MenuTests : GameRun
         PlayerSave saved = Saved();
         Assert.Equal(new object[] { false, false, (short)0, false }, new object[] { saved.musicEnabled, saved.soundEnabled, saved.qualityLevel, saved.hapticFeedback });
 
-        Pick(1);
+        PickLevel(1);
         Assert.True(RunUntil(() => Playing("Level1")));
         Assert.Equal(-144f, Mixer("SoundtrackVolume"));
         Game game = Game.instance;
@@ -263,12 +225,12 @@ public class MenuTests : GameRun
     [Fact]
     public void ASecondStartReadsWhatTheFirstSaved()
     {
-        Assert.True(RunUntil(() => OnScreen("startScreen")));
+        WaitForMenu();
         Assert.Contains("Save file not found: " + Path.Combine(saveFolder, PlayerSave.SAVE_FILE_NAME), Debug.history);
         Assert.True(Audio.soundtrackOn);
         Get<Menu>().ToggleMusic();
         Get<Menu>().CycleGraphicsQualityLevel();
-        Pick(1);
+        PickLevel(1);
         Assert.True(RunUntil(() => Playing("Level1000")));
         LevelBase.finishLevel();
         Assert.True(RunUntil(() => Playing("Level1")));
@@ -277,7 +239,7 @@ public class MenuTests : GameRun
         LevelBase.finishLevel();
 
         StartAgain();
-        Assert.True(RunUntil(() => OnScreen("startScreen")));
+        WaitForMenu();
         Assert.DoesNotContain(Debug.history, line => line.StartsWith("Save file"));
         Assert.False(Audio.soundtrackOn);
         Assert.Equal(-144f, Mixer("SoundtrackVolume"));
@@ -290,7 +252,7 @@ public class MenuTests : GameRun
         Get<Menu>().FadeToScreen(9);
         Assert.True(RunUntil(() => OnScreen("notesScreen")));
         Assert.Equal("Note from level 1", Text("noteText"));
-        Pick(2);
+        PickLevel(2);
         Assert.True(RunUntil(() => Playing("Level2")));
         NoErrors();
     }
@@ -308,7 +270,7 @@ public class MenuTests : GameRun
             BitConverter.GetBytes(version).CopyTo(bytes, 0);
             File.WriteAllBytes(path, bytes);
             StartAgain();
-            Assert.True(RunUntil(() => OnScreen("startScreen")));
+            WaitForMenu();
             Assert.Equal(1, PlayerSave.current.levelsFinished[3]);
             Assert.Equal(version == 2, Debug.history.Contains("Save file version mismatch disk: v2 engine v1"));
             NoErrors();
@@ -320,31 +282,26 @@ public class MenuTests : GameRun
     public void EscapeUnzoomsStepsBackAndQuits()
     {
         Save(s => s.tutorialFinished = true);
-        Assert.True(RunUntil(() => OnScreen("startScreen")));
-        Pick(1);
+        WaitForMenu();
+        PickLevel(1);
         Assert.True(RunUntil(() => Playing("Level1")));
         Game.switchZoomCamera(LevelBase.zoomCameras[0]);
         Run(1f);
         Assert.True(Game.cameraZoomed);
-        EngineHost.PressKey(KeyCode.Escape);
-        EngineHost.Step();
+        PressBack();
         Assert.False(Game.cameraZoomed);
         Game.instance.ShowOptionsScreen();
-        EngineHost.PressKey(KeyCode.Escape);
-        EngineHost.Step();
+        PressBack();
         Assert.Null(Find("optionsScreen"));
         Assert.Equal(new[] { "Environment1", "Level1" }, LoadedScenes());
 
-        Game.instance.BackToMainMenu();
-        Assert.True(RunUntil(() => OnScreen("startScreen")));
+        BackToMenu();
         Get<Menu>().FadeToScreen(1);
         Assert.True(RunUntil(() => OnScreen("levelSelectScreen")));
-        EngineHost.PressKey(KeyCode.Escape);
-        EngineHost.Step();
+        PressBack();
         Assert.False(EngineHost.quitRequested);
-        Assert.True(RunUntil(() => OnScreen("startScreen")));
-        EngineHost.PressKey(KeyCode.Escape);
-        EngineHost.Step();
+        WaitForMenu();
+        PressBack();
         Assert.True(EngineHost.quitRequested);
         NoErrors();
     }
@@ -353,7 +310,7 @@ public class MenuTests : GameRun
     [Fact]
     public void TheTreeSceneOpensFromTheMenuAndGoesBack()
     {
-        Assert.True(RunUntil(() => OnScreen("startScreen")));
+        WaitForMenu();
         Get<Menu>().loadTreeScene();
         Assert.True(RunUntil(() => LoadedScenes().SequenceEqual(new[] { "Level0" })));
         Run(5f);
@@ -362,7 +319,7 @@ public class MenuTests : GameRun
         Assert.Contains(Audio.lib.soundtracksGame, t => t.clip == playing[0].clip);
         Assert.Null(Find("winScreen"));
         Find("backButton").GetComponent<Button>().onClick.Invoke();
-        Assert.True(RunUntil(() => OnScreen("startScreen")));
+        WaitForMenu();
         Assert.Contains(Find("Audio").GetComponents<AudioSource>(), s => s.clip == Audio.lib.soundtrackMenu.clip && s.isPlaying);
         NoErrors();
     }

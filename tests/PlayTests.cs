@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using UnityEngine;
@@ -18,8 +17,7 @@ public class PlayTests : GameRun
     {
         StartLevel(0);
         List<string> events = RecordEvents(0);
-        Place(LevelBase1.leftLock);
-        Vector2 at = ScreenPoint(LevelBase1.leftLock.gameObject);
+        Vector2 at = PlaceInFront(LevelBase1.leftLock);
         Touch(TouchPhase.Began, at);
         Assert.True(LevelBase1.leftLock.focused && LevelBase1.leftLock.hit);
         Assert.Single(Elements(), e => e.focused);
@@ -35,7 +33,7 @@ public class PlayTests : GameRun
 
         // With the right slider past 0.85 too the level opens the locks; the end of their
         // animations comes back to it.
-        Place(LevelBase1.rightLock);
+        PlaceInFront(LevelBase1.rightLock);
         Drag(LevelBase1.rightLock, new Vector2(-200, 0));
         Assert.True(RunUntil(() => events.Contains("Animation cageMiniDoorsEmpty"), 5f));
         Assert.Contains("Animation slot1", events);
@@ -51,9 +49,8 @@ public class PlayTests : GameRun
         // base's click volume that only AR mode uses. None of them is hit; the key hole behind is.
         foreach (Element front in new[] { LevelBase1.BallKey, LevelBase1.triangleKey, LevelBase1.baseRotationCollider })
         {
-            Place(front, 0.3f, 0f, 1f);
-            Place(LevelBase1.KeyHole, 0.3f, 0f, 2.2f);
-            Vector2 at = ScreenPoint(LevelBase1.KeyHole.gameObject);
+            PlaceInFront(front, 0.3f, 0f, 1f);
+            Vector2 at = PlaceInFront(LevelBase1.KeyHole, 0.3f, 0f, 2.2f);
             Touch(TouchPhase.Began, at);
             Assert.False(front.focused || front.hit);
             Assert.True(LevelBase1.KeyHole.focused && LevelBase1.KeyHole.hit);
@@ -80,7 +77,7 @@ public class PlayTests : GameRun
         Drag(Empty, Empty + new Vector2(-300, -300));
         Run(1f);
         Assert.True(Vector3.Distance(start, cam.position) < 1e-4f);
-        Place(LevelBase1000.boxZoom);
+        PlaceInFront(LevelBase1000.boxZoom);
         Tap(LevelBase1000.boxZoom);
         Assert.False(Game.cameraZoomed);
         Vector3 camButton = cam.position + cam.forward * 0.4f; // the blank zoom camera sits inside the cage: moved out
@@ -93,8 +90,7 @@ public class PlayTests : GameRun
 
         // The back key unzooms; then the camera is free: it turns round the cage and tilts
         // between its lowest and highest view.
-        EngineHost.PressKey(KeyCode.Escape);
-        EngineHost.Step();
+        PressBack();
         Assert.False(Game.cameraZoomed);
         float angle = Game.normalCameraAngleTarget;
         Drag(Empty, Empty + new Vector2(-320, 0));
@@ -125,7 +121,7 @@ public class PlayTests : GameRun
     {
         StartLevel(0);
         OpenLocks();
-        Place(LevelBase1.triangleKey);
+        PlaceInFront(LevelBase1.triangleKey);
         Tap(LevelBase1.triangleKey);
         Element item = LevelBase1.itemTriangleKey;
         // Its blank box is a unit cube, which in front of the camera would cover the screen: an
@@ -142,14 +138,14 @@ public class PlayTests : GameRun
         Assert.True(item.visible && Game.items2d[item.itemId].gameObject.activeSelf);
 
         // Dropped on the top slot (which takes the ball key) nothing happens.
-        Place(LevelBase1.topSlot);
+        PlaceInFront(LevelBase1.topSlot);
         Drag(ScreenPoint(item.gameObject), ScreenPoint(LevelBase1.topSlot.gameObject));
         Assert.Same(item, LevelBase.inventory[0]);
         Assert.True(item.visible && LevelBase1.topSlot.visible && !LevelBase1.triangleKeySolved.visible);
         Run(1f);
 
         // Dropped on its slot it is used up.
-        Place(LevelBase1.triangleKeySlot, -0.3f);
+        PlaceInFront(LevelBase1.triangleKeySlot, -0.3f);
         Drag(ScreenPoint(item.gameObject), ScreenPoint(LevelBase1.triangleKeySlot.gameObject));
         Assert.True(LevelBase.isInventoryEmpty());
         Assert.False(item.visible);
@@ -161,14 +157,14 @@ public class PlayTests : GameRun
     public void ACollectedGemIsSavedAndCountedInTheHudAndTheMenu()
     {
         StartLevel(0);
-        Place(LevelBase1.gem2);
+        PlaceInFront(LevelBase1.gem2);
         Tap(LevelBase1.gem2);
         Assert.False(LevelBase1.gem2.visible);
         EngineHost.Step();
         Assert.Equal("1/3", Game.instance.gemsText[0].text);
-        Assert.Equal(new byte[] { 0, 1, 0, 0 }, SavedOnDisk().gemsCollected.Take(4));
+        Assert.Equal(new byte[] { 0, 1, 0, 0 }, Saved().gemsCollected.Take(4));
 
-        BackToMenu();
+        BackToMenu(20f);
         Get<Menu>().showLevelDialog(0);
         Assert.Equal(new[] { true, false, false }, Enumerable.Range(0, 3).Select(i => Find("levelButton1").transform.Find("gems" + i).gameObject.activeSelf));
         Assert.Equal("1/75", Find("endLevelGemsText").GetComponent<Text>().text);
@@ -178,12 +174,12 @@ public class PlayTests : GameRun
     public void AFoundNoteOpensIsSavedAndShowsInTheNotesOfTheGameAndTheMenu()
     {
         StartLevel(0);
-        Place(LevelBase1.note);
+        PlaceInFront(LevelBase1.note);
         Tap(LevelBase1.note);
         NotesScreen notes = Get<NotesScreen>();
         Assert.True(notes.IsShowing() && Find("note") != null);
         Assert.False(LevelBase1.note.visible);
-        Assert.Equal(1, SavedOnDisk().notesCollected[0]);
+        Assert.Equal(1, Saved().notesCollected[0]);
         Assert.True(RunUntil(() => !notes.IsShowing(), 5f));
         Game.instance.closeNote();
         Assert.True(RunUntil(() => !notes.gameObject.activeSelf, 2f));
@@ -192,7 +188,7 @@ public class PlayTests : GameRun
         Run(0.5f);
         AssertFirstNoteFound(notes);
 
-        BackToMenu();
+        BackToMenu(20f);
         Get<Menu>().FadeToScreen(9);
         Assert.True(RunUntil(() => Find("notesGrid") != null));
         Run(0.5f);
@@ -212,55 +208,35 @@ public class PlayTests : GameRun
         // one: any element that can be touched is focused and hit).
         Element target = Enumerable.Range(0, LevelBase.zoomAreasCount).Select(i => LevelBase.zoomAreas[i]).FirstOrDefault(Touchable)
             ?? Elements().First(Touchable);
-        Place(target);
-        Vector2 at = ScreenPoint(target.gameObject);
+        Vector2 at = PlaceInFront(target);
         Touch(TouchPhase.Began, at);
         Assert.True(target.focused && target.hit);
         Lift(at);
         int zoom = Array.IndexOf(LevelBase.zoomAreas, target);
         if (zoom != -1) Assert.Same(LevelBase.zoomCameras[zoom], Game.getZoomCamera());
         Run(1f);
-        Assert.DoesNotContain(Debug.history, line => line.StartsWith("Exception") || line.StartsWith("Error"));
+        NoErrors();
     }
 
     // ---- helpers ----
 
-    // Writes the save a player who reaches sel holds (with the game's own save code), starts the
-    // game from its first scene, picks the level in the menu and waits for the level's intro.
+    // Writes the save a player who reaches sel holds, starts the game from its first scene, picks
+    // the level in the menu and waits for the level's intro.
     static void StartLevel(int sel)
     {
-        PlayerSave.current = new PlayerSave();
-        PlayerSave.current.tutorialFinished = sel != 999;
-        if (sel >= 10 && sel < 25) PlayerSave.current.bonusUnlocked[sel / 5 - 2] = 1; // a buyer of the pack
-        if (sel == 1000) { PlayerSave.current.gemsUnlocked = true; PlayerSave.collectAllGems(); } // a buyer of the gems
-        PlayerSave.flush();
-        PlayerSave.current = null;
-        Assert.True(RunUntil(() => Find("startScreen") != null && Find("fadeOverlay") == null));
-        Menu menu = Get<Menu>();
-        if (sel >= 25) menu.levelButtonClick(sel == 999 ? 0 : sel); // the tutorial comes before any level
-        else
+        Save(s =>
         {
-            menu.showLevelDialog(sel / 5);
-            Find("levelButton" + (sel % 5 + 1)).GetComponent<Button>().onClick.Invoke();
-        }
-        Assert.True(RunUntil(() => Game.instance != null && (Game.bird != null || Game.eagle != null || Game.dove != null)));
+            s.tutorialFinished = sel != 999;
+            if (sel >= 10 && sel < 25) s.bonusUnlocked[sel / 5 - 2] = 1; // a buyer of the pack
+            if (sel == 1000) { s.gemsUnlocked = true; PlayerSave.collectAllGems(); } // a buyer of the gems
+        });
+        WaitForMenu();
+        if (sel >= 25) Get<Menu>().levelButtonClick(sel == 999 ? 0 : sel); // the tutorial comes before any level
+        else PickLevel(sel + 1);
+        WaitForLevel(sel + 1, 15f);
         Assert.Equal(sel, Game.currentSelectedLevel);
-        // With blank art a level may find a puzzle solved at once and zoom to it (levels 4 and
-        // the secret level): the intro goes on only while the camera is not zoomed, so the back
-        // key returns to it.
-        Assert.True(RunUntil(() => !Game.instance.isCamInIntroMode() || Game.cameraZoomed, 15f));
-        if (Game.cameraZoomed) EngineHost.PressKey(KeyCode.Escape);
-        Assert.True(RunUntil(() => !Game.instance.isCamInIntroMode(), 15f));
         EngineHost.Step();
     }
-
-    static void BackToMenu()
-    {
-        Game.instance.BackToMainMenu();
-        Assert.True(RunUntil(() => Find("startScreen") != null && Find("fadeOverlay") == null, 20f));
-    }
-
-    static IEnumerable<Element> Elements() => LevelBase.elements.Take(LevelBase.elementCount);
 
     static bool Touchable(Element e) =>
         e != null && e.usable && e.visible && e.gameObject.activeInHierarchy && e.gameObject.GetComponent<Collider>() != null
@@ -280,41 +256,20 @@ public class PlayTests : GameRun
         return events;
     }
 
-    // Blank art sits at the cage's origin: the element is moved in front of the camera, off the
-    // line through the middle of the screen (at distance along the ray through that point).
-    static void Place(Element e, float right = 0.3f, float up = 0f, float distance = 0f)
-    {
-        Transform cam = Game.instance.sceneCamera.transform;
-        Vector3 offset = cam.forward * 1.2f + cam.right * right + cam.up * up;
-        e.gameObject.transform.position = cam.position + (distance > 0f ? offset.normalized * distance : offset);
-    }
-
     static void ZoomWith(Element area)
     {
-        Place(area, -0.3f);
+        PlaceInFront(area, -0.3f);
         Tap(area);
     }
 
     // Level 1's two lock sliders dragged past 0.85: the locks open.
     static void OpenLocks()
     {
-        Place(LevelBase1.leftLock);
+        PlaceInFront(LevelBase1.leftLock);
         Drag(LevelBase1.leftLock, new Vector2(200, 0));
-        Place(LevelBase1.rightLock);
+        PlaceInFront(LevelBase1.rightLock);
         Drag(LevelBase1.rightLock, new Vector2(-200, 0));
         Assert.True(RunUntil(() => LevelBase1.triangleKey.usable, 2f));
-    }
-
-    static void Touch(TouchPhase phase, Vector2 at, Vector2 delta = default(Vector2))
-    {
-        EngineHost.SetTouches(new Touch { fingerId = 0, position = at, deltaPosition = delta, phase = phase });
-        EngineHost.Step();
-    }
-
-    static void Lift(Vector2 at)
-    {
-        Touch(TouchPhase.Ended, at);
-        EngineHost.Step();
     }
 
     // Two fingers 300 px apart come 100 px closer, then lift.
@@ -328,18 +283,6 @@ public class PlayTests : GameRun
             new Touch { fingerId = 1, position = middle + half - closer, deltaPosition = apart, phase = TouchPhase.Moved });
         EngineHost.Step();
         EngineHost.Step();
-    }
-
-    // The save file as the game reads it at start.
-    PlayerSave SavedOnDisk()
-    {
-        PlayerSave inGame = PlayerSave.current;
-        PlayerSave.current = new PlayerSave();
-        using (BinaryReader reader = new BinaryReader(File.OpenRead(Path.Combine(saveFolder, PlayerSave.SAVE_FILE_NAME))))
-            PlayerSave.readSave(reader);
-        PlayerSave saved = PlayerSave.current;
-        PlayerSave.current = inGame;
-        return saved;
     }
 
     // The first page of the notes shows the found note with its caption; the second is still closed.

@@ -17,49 +17,23 @@ public class ServiceTests : GameRun
         StandInAnalytics.events.Clear();
     }
 
-    // A save with the tutorial finished, written by the game's own save code before the menu reads it.
-    static void SaveBeforeStart()
+    // Picks level n in the menu and waits until it is in play.
+    static void PlayFromMenu(int n)
     {
-        PlayerSave.current = new PlayerSave { tutorialFinished = true };
-        PlayerSave.flush();
-        PlayerSave.current = null;
+        PickLevel(n);
+        WaitForLevel(n, 40f);
     }
-
-    // The save as the file holds it.
-    static PlayerSave Saved()
-    {
-        PlayerSave inMemory = PlayerSave.current;
-        PlayerSave.current = null;
-        PlayerSave.init();
-        PlayerSave file = PlayerSave.current;
-        PlayerSave.current = inMemory;
-        return file;
-    }
-
-    static void WaitForMenu() => Assert.True(RunUntil(() => Find("startScreen") != null && Find("fadeOverlay") == null));
-
-    // Picks level sel in the menu and waits until its intro has faded in.
-    static void PlayFromMenu(int sel)
-    {
-        Get<Menu>().showLevelDialog(sel / 5);
-        Find("levelButton" + (sel % 5 + 1)).GetComponent<Button>().onClick.Invoke();
-        WaitForLevel(sel);
-    }
-
-    static void WaitForLevel(int sel) => Assert.True(RunUntil(() => Game.instance != null && Game.instance.cage.name == "Cage_" + (sel + 1)
-        && Game.bird != null && Game.instance.fadeScreenRefrence.state == FadeState.Idle, 40f));
 
     static bool Shown(Component parent, string name) => parent.transform.Find(name).gameObject.activeSelf;
     static string Label(GameObject owner) => owner.transform.Find("price").GetComponent<Text>().text;
     static int Count(string line) => Debug.history.Count(l => l.Contains(line));
-    static void NoErrors() => Assert.DoesNotContain(Debug.history, l => l.StartsWith("Exception") || l.StartsWith("Error"));
 
     [Fact]
     public void HintScreenUnlocksTheCurrentPuzzlesHintByARewardedAdAndPlaysItsRecording()
     {
-        SaveBeforeStart();
+        Save(s => s.tutorialFinished = true);
         WaitForMenu();
-        PlayFromMenu(1);
+        PlayFromMenu(2);
         Game game = Game.instance;
         hintAdScreen hint = game.hintAdScreenRefrence.GetComponent<hintAdScreen>();
 
@@ -128,7 +102,7 @@ public class ServiceTests : GameRun
     [Fact]
     public void UnpaidPurchasesUnlockNothingAndTheScreensTakeTheirFailurePath()
     {
-        SaveBeforeStart();
+        Save(s => s.tutorialFinished = true);
         WaitForMenu();
         Menu menu = Get<Menu>();
         // The store's prices show in the labels, after the label's text.
@@ -137,9 +111,9 @@ public class ServiceTests : GameRun
 
         // From the menu: each purchase answers unpaid, the menu goes on to the screen after it.
         menu.buyNoAds();
-        Assert.True(RunUntil(() => Find("optionsScreen") != null && Find("fadeOverlay") == null, 5f));
+        Assert.True(RunUntil(() => OnScreen("optionsScreen"), 5f));
         menu.buyVip();
-        Assert.True(RunUntil(() => Find("levelSelectScreen") != null && Find("fadeOverlay") == null, 5f));
+        Assert.True(RunUntil(() => OnScreen("levelSelectScreen"), 5f));
         Assert.Equal("0.99 USD", Label(menu.bonusButtonOverlays[0]));   // a pack's label shows the price alone
         menu.buyGems();
         for (int pack = 2; pack <= 4; pack++) menu.showLevelDialog(pack);
@@ -152,7 +126,7 @@ public class ServiceTests : GameRun
 
         // From the hint screen: the spinner goes and the screen's buttons come back; after no-ads
         // the purchase screen shows again.
-        PlayFromMenu(1);
+        PlayFromMenu(2);
         hintAdScreen hint = Game.instance.hintAdScreenRefrence.GetComponent<hintAdScreen>();
         Game.instance.ShowHintAdScreen();
         EngineHost.Step();
@@ -179,7 +153,7 @@ public class ServiceTests : GameRun
     [Fact]
     public void ApprovedPurchasesUnlockTheirProductsAndAreSaved()
     {
-        SaveBeforeStart();
+        Save(s => s.tutorialFinished = true);
         WaitForMenu();
         Menu menu = Get<Menu>();
 
@@ -213,7 +187,7 @@ public class ServiceTests : GameRun
         // From the hint screen of a level of a bought pack (the save as before no-ads and VIP).
         PlayerSave.current.noAdsUnlocked = PlayerSave.current.vipUnlocked = false;
         PlayerSave.flush();
-        PlayFromMenu(10);
+        PlayFromMenu(11);
         hintAdScreen hint = Game.instance.hintAdScreenRefrence.GetComponent<hintAdScreen>();
         void BuyInHintScreen(Action buy)
         {
@@ -239,28 +213,28 @@ public class ServiceTests : GameRun
     [Fact]
     public void MovingOnToLevel7AndLaterShowsAnInterstitialUnlessNoAdsIsOwnedAndAnyOutcomeLoadsTheLevel()
     {
-        SaveBeforeStart();
+        Save(s => s.tutorialFinished = true);
         WaitForMenu();
-        PlayFromMenu(5);
+        PlayFromMenu(6);
         Assert.Equal(0, Count("StandInAds: showing video"));   // levels picked in the menu come without one
 
         // Level 6 finished: level 7 comes after the ad, whatever its result.
         StandInAds.nextResult = ShowResult.Failed;
         LevelBase.finishLevel();
-        WaitForLevel(6);
+        WaitForLevel(7, 40f);
         Assert.Equal(1, Count("StandInAds: showing video"));
 
         // An ad that isn't ready: the level loads without one.
         StandInAds.ready = false;
         LevelBase.finishLevel();
-        WaitForLevel(7);
+        WaitForLevel(8, 40f);
         Assert.Equal(1, Count("StandInAds: showing video"));
 
         // No-ads owned: no ad.
         StandInAds.ready = true;
         PlayerSave.current.noAdsUnlocked = true;
         LevelBase.finishLevel();
-        WaitForLevel(8);
+        WaitForLevel(9, 40f);
         Assert.Equal(1, Count("StandInAds: showing video"));
         NoErrors();
     }
@@ -268,9 +242,9 @@ public class ServiceTests : GameRun
     [Fact]
     public void SignInIsRefusedTheGameGoesOnAndNothingIsReportedOrPromptedAgain()
     {
-        SaveBeforeStart();
+        Save(s => s.tutorialFinished = true);
         WaitForMenu();
-        PlayFromMenu(1);
+        PlayFromMenu(2);
         StandInAnalytics.Record start = StandInAnalytics.events.Single();
         Assert.Equal("level_start", start.name);
         Assert.Equal(1, start.parameters["level_index"]);
