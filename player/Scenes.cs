@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using UnityEngine;
 using UnityEngine.Audio;
+using UnityEngine.Events;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 
@@ -105,6 +106,10 @@ public static class Scenes
             "epilogueFinishDialog", Obj("epilogueFinishDialog", ui, false), "bonusButtonOverlays", overlays,
             "bonusButtonOverlaysPlay", 3, "packChecks", 5, "postProcessVolumes", 3, "noteGraphics", noteGraphics,
             "audioLib", audioLib, "masterMixer", mixer);
+        OnClick(menu, ("restoreButton", menu.Restore), ("buyNoAdsButton", menu.buyNoAds), ("vipPanelButton", menu.buyVip),
+            ("buttonAchievements", menu.ShowAchievements), ("buttonGooglePlayServicesLogin", menu.googlePlayServicesLogin),
+            ("buttonGooglePlayServicesLogout", menu.googlePlayServicesLogout), ("moreGamesButton", menu.openMoreGamesPromoLink),
+            ("arModeToggle", menu.ToggleArMode), ("endLevelPlay", () => menu.levelButtonClick(1000))); // the epilogue's play button
     }
 
     static LevelButtonNew LevelButton(int i, Transform parent)
@@ -130,7 +135,7 @@ public static class Scenes
 
     static void Level(int n)
     {
-        Camera camera = new GameObject("Main Camera").AddComponent<Camera>();
+        Camera camera = new GameObject("Main Camera") { tag = "MainCamera" }.AddComponent<Camera>();
         Transform ui = Canvas();
         Wire(camera.gameObject.AddComponent<CustomSizeRenderTarget>(), "targetCamera", camera, "targetImage", Add<RawImage>("renderTarget", ui));
         GameObject hud = Obj("normalModeScreen", ui), bar = Obj("inventory", hud.transform);
@@ -157,6 +162,13 @@ public static class Scenes
             "introCameraAngleAnimation", Ease(Mathf.PI, 0),
             "introCameraHeightAnimation", Ease(2f, 1f),
             "introCameraDistanceAnimation", Ease(3f, 1.75f));
+        OnClick(game, ("unzoomButton", game.UnzoomCamera), ("restoreButton", game.Restore),
+            ("normalModeHelpButton", game.ShowHintAdScreen), ("arModeHelpButton", game.ShowHintAdScreen));
+        OnClick(hint, ("backButton", hint.Back), ("optionsButton", game.ShowOptionsScreen),
+            ("selectionScreenDiamondsButton", game.showGemsScreen), ("hintsScreenDiamondsButton", game.showGemsScreen),
+            ("selectionScreenNotesButton", game.ShowNotesScreen), ("hintsScreenNotesButton", game.ShowNotesScreen));
+        PlaceCageScreen placeCage = game.placeCageScreenRefrence.GetComponent<PlaceCageScreen>();
+        OnClick(placeCage, ("placeCageButton", placeCage.Play), ("playButton", placeCage.Play));
     }
 
     // The cage Cage_<n> is blank art: every path the registry looks up below it resolves (to an
@@ -198,7 +210,7 @@ public static class Scenes
     {
         TreeLevelUi tree = Wire(Canvas().gameObject.AddComponent<TreeLevelUi>());
         Back(tree.transform, null, tree.BackToMenu);
-        new GameObject("Main Camera").AddComponent<Camera>();
+        new GameObject("Main Camera") { tag = "MainCamera" }.AddComponent<Camera>();
     }
 
     static void Bird()
@@ -286,6 +298,18 @@ public static class Scenes
         Button button = Add<Button>("backButton", parent);
         button.onClick.AddListener(action);
         button.gameObject.AddComponent<AndroidBackButton>().parent = guard;
+    }
+
+    // The inspector's onClick entries: the button on each named field's object (added if it has
+    // none) calls the handler.
+    static void OnClick(Component c, params (string field, UnityAction handler)[] buttons)
+    {
+        foreach ((string field, UnityAction handler) in buttons)
+        {
+            object v = c.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(c);
+            GameObject g = v as GameObject ?? ((Component)v).gameObject;
+            (g.GetComponent<Button>() ?? g.AddComponent<Button>()).onClick.AddListener(handler);
+        }
     }
 
     // A price label (SyncPrice on a Text) below g.

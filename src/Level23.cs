@@ -229,7 +229,7 @@ public class Level23 : LevelBase23
     {
         if (!theClawSolved)
         {
-			if (checkItemPlaced(itemTri2, tri2RotatorClick))
+			if (checkItemPlaced(itemTri2, tri2RotatorClick, false))
 			{
 				setVisible(tri2Placed, true, true);
 				play(tri2Placed);
@@ -405,7 +405,7 @@ public class Level23 : LevelBase23
     {
         if (!keyBoxSolved)
         {
-			if (checkItemPlaced(itemTri3, tri3RotatorClick))
+			if (checkItemPlaced(itemTri3, tri3RotatorClick, false))
 			{
 				setVisible(tri3Placed, true, true);
 				play(tri3Placed);

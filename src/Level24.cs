@@ -385,7 +385,7 @@ public class Level24 : LevelBase24 {
         play(waterRise, 1, -1, 0.5f);
         Game.switchZoomCamera(camFurnace);
       }
-      if (isAtEnd(waterRise)) {
+      if (isAtEnd(waterRise) && isAtStart(silverDoor1)) {
         play(silverDoor1);
         play(silverDoor2);
       }

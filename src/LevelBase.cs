@@ -302,14 +302,16 @@ public partial class LevelBase : MonoBehaviour {
 
     /// <summary>
     /// Tweens current to hotspots[targetHotspot] (-1: the last one) after delay seconds; Game
-    /// raises Animation when it arrives. clip -1 keeps the clip. The last two arguments have no
-    /// effect.
+    /// raises Animation when it arrives. A call while the element is already on its way to that
+    /// hotspot changes nothing (levels call it on every event). clip (-1 at every call site) and
+    /// the last two arguments have no effect.
     /// </summary>
     public static void play(Element e, float speed = 1f, int clip = -1, float delay = 0f, int targetHotspot = -1, int reserved = -1, bool reservedFlag = false) {
-        if (clip != -1) {
-            e.animationClip = clip;
+        int target = targetHotspot == -1 ? e.hotspots.Length - 1 : targetHotspot;
+        if (e.animating && e.animTargetHotspot == target) {
+            return;
         }
-        e.animTargetHotspot = targetHotspot == -1 ? e.hotspots.Length - 1 : targetHotspot;
+        e.animTargetHotspot = target;
         e.animSpeed = speed;
         e.animDelay = delay;
         e.animating = true;
@@ -337,17 +339,15 @@ public partial class LevelBase : MonoBehaviour {
 
     /// <summary>
     /// Once the element is let go past threshold, plays it to its end and returns true on that
-    /// call. With disable (the default) it is no longer usable then, so it stays at the end and
-    /// the call answers true once. The last three arguments have no effect.
+    /// call. It is no longer usable then, so it stays at the end and the call answers true once.
+    /// The last four arguments (true or false at every call site) have no effect.
     /// </summary>
-    public static bool animateToEnd(Element e, float threshold, float speed = 1f, bool disable = true, bool reservedFlag1 = false, bool reservedFlag2 = false, bool reservedFlag3 = false) {
+    public static bool animateToEnd(Element e, float threshold, float speed = 1f, bool reservedFlag = true, bool reservedFlag1 = false, bool reservedFlag2 = false, bool reservedFlag3 = false) {
         if (!e.usable || e.focused || e.animating || e.current < threshold) {
             return false;
         }
         play(e, speed);
-        if (disable) {
-            e.usable = false;
-        }
+        e.usable = false;
         return true;
     }
 
@@ -537,12 +537,10 @@ public partial class LevelBase : MonoBehaviour {
 
     /// <summary>
     /// Puts item into the first free HUD slot with its 2D overlay, hides the pickup and plays the
-    /// pickup sound.
+    /// pickup sound. The flags (true where given) have no effect.
     /// </summary>
-    public static void takeItem(Element source, Element item, bool hideSource = true, bool playSound = true) {
-        if (hideSource) {
-            setVisible(source, false);
-        }
+    public static void takeItem(Element source, Element item, bool reservedFlag1 = true, bool reservedFlag2 = true) {
+        setVisible(source, false);
         for (int i = 0; i < inventory.Length; i++) {
             if (inventory[i] == null) {
                 inventory[i] = item;
@@ -551,9 +549,7 @@ public partial class LevelBase : MonoBehaviour {
                 break;
             }
         }
-        if (playSound) {
-            Audio.playRandomSound(Audio.lib.itemPickup);
-        }
+        Audio.playRandomSound(Audio.lib.itemPickup);
     }
 
     /// <summary>
@@ -609,12 +605,10 @@ public partial class LevelBase : MonoBehaviour {
     }
 
     /// <summary>
-    /// The items of the pairs stay hidden until checkTakeItem takes them from their pickups.
+    /// Nothing to do: registerElement already hides inventory items, and checkTakeItem takes them
+    /// from their pickups.
     /// </summary>
     public static void initItems(Element[] pickups, Element[] items) {
-        for (int i = 0; i < items.Length; i++) {
-            items[i].visible = false;
-        }
     }
 
     /// <summary>
@@ -695,7 +689,6 @@ public partial class LevelBase : MonoBehaviour {
     /// and cageRotationBase follows it.
     /// </summary>
     public static void cageBaseRotationInit(Element baseRotation, Element cageRotationBase) {
-        baseRotation.dragType = DragType.Circular;
         cageRotationBase.current = cageRotationBase.commited = baseRotation.current;
     }
 
@@ -798,9 +791,9 @@ public partial class LevelBase : MonoBehaviour {
                 foreach (Element e in keyTurnedAnimationElements) {
                     playAnimation(e, e.animationClip);
                 }
-                finishLevel(finishCamera);
-                // Levels 16-20 have their own cage.
+                // Levels 16-20 have their own cage. Read before finishLevel moves on to the next level.
                 bool eagleLevel = Game.currentSelectedLevel >= 15 && Game.currentSelectedLevel <= 19;
+                finishLevel(finishCamera);
                 Audio.playSound(eagleLevel ? Audio.lib.level16_20BirdCageOpen : Audio.lib.birdCageOpen);
             }
             if (animationEnded == key && key.animationClip == 0) {

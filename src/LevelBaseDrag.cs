@@ -205,9 +205,10 @@ public partial class LevelBase
     }
 
     /// <summary>
-    /// Moves current by delta within 0..1. Released past threshold the clip plays to its end and
-    /// the call returns true; unless keepAtEnd it then plays back to the start once there.
-    /// Released below threshold it plays back to the start. No drag while the clip plays.
+    /// Moves current by delta within 0..1. Released past threshold the clip plays to its end; with
+    /// keepAtEnd it stays there and the call returns true, otherwise it plays back to the start
+    /// once there and the release does not count. Released below threshold it plays back to the
+    /// start. No drag while the clip plays.
     /// </summary>
     public static bool dragSnapToStartEnd(InteractionEvent type, Element e, float delta, float threshold, bool needsFocus = true, bool keepAtEnd = false)
     {
@@ -226,7 +227,7 @@ public partial class LevelBase
                 playAnimation(e, e.animationClip, 1f, 0f, 0f, null, 1, false);
                 e.commited = 1f;
                 track.returnToStart = !keepAtEnd;
-                return true;
+                return keepAtEnd;
             }
             playAnimation(e, e.animationClip, -1f, 0f, 0f, null, 1, false);
             e.commited = 0f;
@@ -456,8 +457,8 @@ public partial class LevelBase
     #region Puzzle engines
 
     /// <summary>
-    /// True when every dial rests (within 1% of a turn, either way round) on its step of the
-    /// solution, a step being one hotspot interval.
+    /// True when every dial rests (within 1% of a turn) on its step of the solution, a step being
+    /// one hotspot interval.
     /// </summary>
     public static bool combinationLock(Element[] dials, params int[] solution)
     {
@@ -755,11 +756,13 @@ public partial class LevelBase
     }
 
     /// <summary>
-    /// True when current lies within restTolerance of value, either way round the circle.
+    /// True when current lies within restTolerance of value, either way round the circle for
+    /// repeating hotspots (a clamped slider's ends are different steps).
     /// </summary>
     private static bool restsOn(Element e, float value)
     {
-        return Mathf.Abs(turnBetween(e.current, value)) < restTolerance;
+        float off = e.hotspotType == HotspotType.RepeatUniform ? turnBetween(e.current, value) : e.current - value;
+        return Mathf.Abs(off) < restTolerance;
     }
 
     /// <summary>

@@ -7,7 +7,6 @@ namespace UnityEngine.SocialPlatforms
     public interface ILocalUser
     {
         void Authenticate(Action<bool> callback);
-        bool authenticated { get; }
     }
 }
 
@@ -17,8 +16,6 @@ namespace UnityEngine
     {
         private class RefusedLocalUser : ILocalUser
         {
-            public bool authenticated => false;
-
             public void Authenticate(Action<bool> callback)
             {
                 Debug.Log("Social: sign-in refused");

@@ -40,21 +40,18 @@ namespace UnityEngine.EventSystems
     {
         private static EventSystem currentValue;
 
-        // The event system last enabled in the scene; if there is none, one is made.
-        public static EventSystem current
-        {
-            get
-            {
-                if (currentValue == null)
-                    currentValue = new GameObject("EventSystem").AddComponent<EventSystem>();
-                return currentValue;
-            }
-            set { currentValue = value; }
-        }
+        // The event system last enabled in the scene; null while there is none (as in the engine).
+        public static EventSystem current => currentValue;
 
         private void OnEnable()
         {
             currentValue = this;
+        }
+
+        private void OnDisable()
+        {
+            if (currentValue == this)
+                currentValue = null;
         }
 
         // Nothing is laid out on screen, so no UI element is ever under the pointer.

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 namespace UnityEngine.Events
 {
     public delegate void UnityAction();
-    public delegate void UnityAction<T0>(T0 arg0);
     public delegate void UnityAction<T0, T1>(T0 arg0, T1 arg1);
 
     [Serializable]
@@ -14,7 +13,6 @@ namespace UnityEngine.Events
         [NonSerialized] internal List<Delegate> m_Listeners = new List<Delegate>();
         public void RemoveAllListeners() { m_Listeners.Clear(); }
         internal void AddDelegate(Delegate d) { m_Listeners.Add(d); }
-        internal void RemoveDelegate(Delegate d) { m_Listeners.Remove(d); }
         internal Delegate[] Snapshot() => m_Listeners.ToArray();
     }
 
@@ -22,15 +20,6 @@ namespace UnityEngine.Events
     public class UnityEvent : UnityEventBase
     {
         public void AddListener(UnityAction call) { AddDelegate(call); }
-        public void RemoveListener(UnityAction call) { RemoveDelegate(call); }
         public void Invoke() { foreach (Delegate d in Snapshot()) ((UnityAction)d)(); }
-    }
-
-    [Serializable]
-    public abstract class UnityEvent<T0> : UnityEventBase
-    {
-        public void AddListener(UnityAction<T0> call) { AddDelegate(call); }
-        public void RemoveListener(UnityAction<T0> call) { RemoveDelegate(call); }
-        public void Invoke(T0 arg0) { foreach (Delegate d in Snapshot()) ((UnityAction<T0>)d)(arg0); }
     }
 }

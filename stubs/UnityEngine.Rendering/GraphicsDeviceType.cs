@@ -1,5 +1,5 @@
 // Stands in for Unity's UnityEngine.Rendering.GraphicsDeviceType.
 namespace UnityEngine.Rendering
 {
-    public enum GraphicsDeviceType { Null = 4, OpenGLES2 = 8, OpenGLES3 = 11, Metal = 16, OpenGLCore = 17, Vulkan = 21 }
+    public enum GraphicsDeviceType { OpenGLES2 = 8, OpenGLCore = 17 }
 }

@@ -4,19 +4,13 @@ using UnityEngine.Events;
 namespace UnityEngine
 {
     // Progress rises to 0.9 over a few frames, waits there while allowSceneActivation is false,
-    // and becomes 1 (isDone) on the frame the scene loads.
+    // and becomes 1 on the frame the scene loads.
     public class AsyncOperation
     {
         internal float m_Progress;
-        bool m_Done;
         public bool allowSceneActivation { get; set; } = true;
         public float progress => m_Progress;
-        public bool isDone => m_Done;
-        internal void Finish()
-        {
-            m_Progress = 1f;
-            m_Done = true;
-        }
+        internal void Finish() { m_Progress = 1f; }
     }
 }
 
@@ -31,10 +25,6 @@ namespace UnityEngine.SceneManagement
         public string name => m_Data?.name;
         public bool isLoaded => m_Data != null && m_Data.loaded;
         public GameObject[] GetRootGameObjects() => m_Data == null ? new GameObject[0] : Engine.RootsOf(m_Data).ToArray();
-        public static bool operator ==(Scene a, Scene b) => a.m_Data == b.m_Data;
-        public static bool operator !=(Scene a, Scene b) => a.m_Data != b.m_Data;
-        public override bool Equals(object o) => o is Scene s && s == this;
-        public override int GetHashCode() => m_Data != null ? m_Data.handle : 0;
     }
 
     // Loads take effect at the start of the next frame (EngineHost.Step).

@@ -6,7 +6,6 @@ namespace UnityEngine
     public sealed class AudioClip : Object
     {
         public int samples { get; private set; }
-        public int channels { get; private set; }
         public int frequency { get; private set; }
 
         public float length => frequency > 0 ? (float)samples / frequency : 0f;
@@ -21,21 +20,16 @@ namespace UnityEngine
             AudioClip clip = new AudioClip();
             clip.name = name;
             clip.samples = lengthSamples;
-            clip.channels = channels;
             clip.frequency = frequency;
             return clip;
         }
     }
 
-    public class AudioBehaviour : Behaviour
+    public sealed class AudioListener : Behaviour
     {
     }
 
-    public sealed class AudioListener : AudioBehaviour
-    {
-    }
-
-    public sealed class AudioSource : AudioBehaviour
+    public sealed class AudioSource : Behaviour
     {
         private bool started;
         private float startTime;

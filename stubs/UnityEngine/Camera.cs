@@ -1,7 +1,7 @@
 // Stands in for Unity's Camera: perspective projection from fieldOfView, the pixel size (Screen or targetTexture) and the camera's transform.
 namespace UnityEngine
 {
-    public enum CameraClearFlags { Skybox = 1, Color = 2, SolidColor = 2, Depth = 3, Nothing = 4 }
+    public enum CameraClearFlags { Skybox = 1, Color = 2 }
 
     public sealed class Camera : Behaviour
     {
@@ -13,27 +13,24 @@ namespace UnityEngine
         bool m_CustomProjection;
         Matrix4x4 m_Projection;
 
-        // The first enabled camera tagged MainCamera, else the first enabled camera.
+        // The first enabled camera tagged MainCamera; null if there is none (as in the engine).
         public static Camera main
         {
             get
             {
-                Camera first = null;
                 foreach (GameObject go in Engine.LiveObjectsDepthFirst())
                 {
-                    if (!go.activeInHierarchy) continue;
+                    if (!go.activeInHierarchy || go.tag != "MainCamera") continue;
                     Camera c = go.GetComponent<Camera>();
-                    if (c == null || !c.enabled) continue;
-                    if (go.tag == "MainCamera") return c;
-                    if (first == null) first = c;
+                    if (c != null && c.enabled) return c;
                 }
-                return first;
+                return null;
             }
         }
 
         public float fieldOfView { get { return m_FieldOfView; } set { m_FieldOfView = value; } }
-        public float nearClipPlane { get { return m_Near; } set { m_Near = value; } }
-        public float farClipPlane { get { return m_Far; } set { m_Far = value; } }
+        public float nearClipPlane => m_Near;
+        public float farClipPlane => m_Far;
         public CameraClearFlags clearFlags { get { return m_ClearFlags; } set { m_ClearFlags = value; } }
         public RenderTexture targetTexture { get { return m_TargetTexture; } set { m_TargetTexture = value; } }
         public int pixelWidth => m_TargetTexture != null ? m_TargetTexture.width : Screen.width;

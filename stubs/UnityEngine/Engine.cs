@@ -24,15 +24,11 @@ namespace UnityEngine
         public static void PressKey(KeyCode key) { Input.s_QueuedKeys.Add(key); }
         // Marks a placeholder art root: Transform.Find under it creates missing path segments as blank art.
         public static void MarkPlaceholder(GameObject root) { root.m_Placeholder = true; }
-        // The device going to the background and back: OnApplicationPause / OnApplicationFocus to every active, enabled behaviour.
-        public static void SendApplicationPause(bool paused) { Engine.SendApplicationMessage("OnApplicationPause", paused); }
-        public static void SendApplicationFocus(bool focus) { Engine.SendApplicationMessage("OnApplicationFocus", focus); }
     }
 
     internal sealed class SceneData
     {
         internal string name;
-        internal int handle;
         internal bool loaded;
     }
 
@@ -48,7 +44,6 @@ namespace UnityEngine
         internal static readonly List<SceneData> s_Scenes = new List<SceneData>();
         internal static SceneData s_ActiveScene;
         internal static SceneData s_DontDestroy;
-        static int s_NextHandle;
         static readonly Dictionary<string, Action> s_Registered = new Dictionary<string, Action>();
         static readonly List<PendingLoad> s_PendingLoads = new List<PendingLoad>();
 
@@ -149,7 +144,7 @@ namespace UnityEngine
 
         sealed class Messages
         {
-            internal MethodInfo Awake, Start, Update, LateUpdate, OnEnable, OnDisable, OnGUI, OnDestroy, OnApplicationPause, OnApplicationFocus;
+            internal MethodInfo Awake, Start, Update, LateUpdate, OnEnable, OnDisable, OnGUI, OnDestroy;
         }
         static readonly Dictionary<Type, Messages> s_Messages = new Dictionary<Type, Messages>();
         static readonly Dictionary<(Type, string), MethodInfo> s_Methods = new Dictionary<(Type, string), MethodInfo>();
@@ -181,18 +176,16 @@ namespace UnityEngine
                 OnDisable = FindMessage(type, "OnDisable", 0),
                 OnGUI = FindMessage(type, "OnGUI", 0),
                 OnDestroy = FindMessage(type, "OnDestroy", 0),
-                OnApplicationPause = FindMessage(type, "OnApplicationPause", 1),
-                OnApplicationFocus = FindMessage(type, "OnApplicationFocus", 1),
             };
             s_Messages[type] = m;
             return m;
         }
 
         // Calls a message; an exception is logged and the frame goes on, as in the engine.
-        static void Call(Object target, MethodInfo m, params object[] args)
+        static void Call(Object target, MethodInfo m)
         {
             if (m == null) return;
-            try { m.Invoke(target, args.Length == 0 ? null : args); }
+            try { m.Invoke(target, null); }
             catch (TargetInvocationException e) { Debug.LogException(e.InnerException ?? e); }
         }
 
@@ -229,16 +222,6 @@ namespace UnityEngine
             if (b.m_Started) return;
             b.m_Started = true;
             Call(b, MessagesOf(b.GetType()).Start);
-        }
-
-        internal static void SendApplicationMessage(string name, bool value)
-        {
-            foreach (Behaviour b in s_Behaviours.ToArray())
-            {
-                if (b.m_Destroyed || !b.m_EnableCalled) continue;
-                Messages m = MessagesOf(b.GetType());
-                Call(b, name == "OnApplicationPause" ? m.OnApplicationPause : m.OnApplicationFocus, value);
-            }
         }
 
         // ---------------------------------------------------------------- destroy
@@ -305,7 +288,7 @@ namespace UnityEngine
         {
             GameObject go = target as GameObject ?? (target as Component)?.m_GameObject;
             if (go == null) return;
-            if (s_DontDestroy == null) s_DontDestroy = new SceneData { name = "DontDestroyOnLoad", handle = ++s_NextHandle, loaded = true };
+            if (s_DontDestroy == null) s_DontDestroy = new SceneData { name = "DontDestroyOnLoad", loaded = true };
             SetScene(go.m_Transform.root.m_GameObject, s_DontDestroy);
         }
 
@@ -348,7 +331,6 @@ namespace UnityEngine
             GameObject go = new GameObject(src.m_Name);
             go.m_ActiveSelf = src.m_ActiveSelf;
             go.tag = src.tag;
-            go.layer = src.layer;
             go.m_Placeholder = src.m_Placeholder;
             map[src] = go;
             if (src.m_Transform is RectTransform) AddComponentInternal(go, typeof(RectTransform), false);
@@ -501,7 +483,7 @@ namespace UnityEngine
                 foreach (SceneData old in s_Scenes) old.loaded = false;
                 s_Scenes.Clear();
             }
-            SceneData s = new SceneData { name = name, handle = ++s_NextHandle, loaded = true };
+            SceneData s = new SceneData { name = name, loaded = true };
             s_Scenes.Add(s);
             if (mode == LoadSceneMode.Single || s_ActiveScene == null) s_ActiveScene = s;
             SceneData prev = s_Building;

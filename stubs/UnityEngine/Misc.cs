@@ -73,7 +73,7 @@ namespace UnityEngine
         public const int SystemSetting = -2;
     }
 
-    public enum TouchPhase { Began = 0, Moved = 1, Stationary = 2, Ended = 3, Canceled = 4 }
+    public enum TouchPhase { Began = 0, Moved = 1, Stationary = 2, Ended = 3 }
 
     public struct Touch
     {
@@ -81,10 +81,9 @@ namespace UnityEngine
         public Vector2 position;
         public Vector2 deltaPosition;
         public TouchPhase phase;
-        public int tapCount;
     }
 
-    public enum KeyCode { None = 0, Backspace = 8, Tab = 9, Return = 13, Escape = 27, Space = 32 }
+    public enum KeyCode { Escape = 27 }
 
     // A device stand-in: what the host queued (EngineHost.SetTouches/PressKey) is current during the next Step.
     public static class Input
@@ -119,7 +118,7 @@ namespace UnityEngine
         }
     }
 
-    public enum CursorLockMode { None = 0, Locked = 1, Confined = 2 }
+    public enum CursorLockMode { None = 0, Confined = 2 }
 
     public static class Cursor
     {
@@ -137,28 +136,21 @@ namespace UnityEngine
     [AttributeUsage(AttributeTargets.Field)]
     public sealed class HideInInspector : Attribute { }
 
-    [AttributeUsage(AttributeTargets.Field, Inherited = true, AllowMultiple = false)]
-    public abstract class PropertyAttribute : Attribute { }
-
-    public sealed class RangeAttribute : PropertyAttribute
+    [AttributeUsage(AttributeTargets.Field)]
+    public sealed class RangeAttribute : Attribute
     {
-        public readonly float min, max;
-        public RangeAttribute(float min, float max) { this.min = min; this.max = max; }
+        public RangeAttribute(float min, float max) { }
     }
 
     // No Java here: constructing logs, calls do nothing, statics read as default.
-    public class AndroidJavaObject : IDisposable
+    public class AndroidJavaObject
     {
-        readonly string m_ClassName;
         public AndroidJavaObject(string className, params object[] args)
         {
-            m_ClassName = className;
             Debug.Log("AndroidJavaObject: " + className + " (no Java runtime)");
         }
         public void Call(string methodName, params object[] args) { }
         public T GetStatic<T>(string fieldName) => default(T);
-        public void Dispose() { }
-        public override string ToString() => m_ClassName;
     }
 
     public class AndroidJavaClass : AndroidJavaObject
@@ -167,15 +159,12 @@ namespace UnityEngine
     }
 
     // No network: every request is done at once with an error.
-    public class WWW : IDisposable
+    public class WWW
     {
-        public WWW(string url) { this.url = url; }
-        public string url { get; }
+        public WWW(string url) { }
         public bool isDone => true;
         public string error => "no network";
         public string text => "";
-        public byte[] bytes => new byte[0];
         public Texture2D texture => null;
-        public void Dispose() { }
     }
 }

@@ -15,8 +15,6 @@ namespace UnityEngine
         internal virtual string GetName() => m_Name;
         internal virtual void SetName(string value) { m_Name = value; }
 
-        public int GetInstanceID() => m_InstanceId;
-
         internal static bool IsNull(Object o) => ReferenceEquals(o, null) || o.m_Destroyed;
         public static bool operator ==(Object a, Object b)
         {
@@ -25,7 +23,6 @@ namespace UnityEngine
             return ReferenceEquals(a, b);
         }
         public static bool operator !=(Object a, Object b) => !(a == b);
-        public static implicit operator bool(Object o) => !IsNull(o);
         public override bool Equals(object other) => other is Object o ? this == o : other == null && m_Destroyed;
         public override int GetHashCode() => m_InstanceId;
         public override string ToString() => IsNull(this) ? "null" : name + " (" + GetType().FullName + ")";
@@ -72,8 +69,6 @@ namespace UnityEngine
         public Transform transform => m_Transform;
         public GameObject gameObject => this;
         public string tag { get; set; } = "Untagged";
-        public int layer { get; set; }
-        public SceneManagement.Scene scene => new SceneManagement.Scene(m_Scene);
 
         public bool activeSelf => m_ActiveSelf;
         public bool activeInHierarchy
@@ -86,7 +81,7 @@ namespace UnityEngine
             }
         }
         [Obsolete("GameObject.active is obsolete. Use GameObject.SetActive(), GameObject.activeSelf or GameObject.activeInHierarchy.")]
-        public bool active { get { return activeInHierarchy; } set { SetActive(value); } }
+        public bool active => activeInHierarchy;
 
         public void SetActive(bool value)
         {
@@ -112,14 +107,12 @@ namespace UnityEngine
                 if (!c.m_Destroyed && c is T t) r.Add(t);
             return r.ToArray();
         }
-        public T GetComponentInChildren<T>() => GetComponentInChildren<T>(false);
-        public T GetComponentInChildren<T>(bool includeInactive)
+        public T GetComponentInChildren<T>()
         {
             List<T> r = new List<T>();
-            Collect(this, includeInactive, r, true);
+            Collect(this, false, r, true);
             return r.Count > 0 ? r[0] : default(T);
         }
-        public T[] GetComponentsInChildren<T>() => GetComponentsInChildren<T>(false);
         public T[] GetComponentsInChildren<T>(bool includeInactive)
         {
             List<T> r = new List<T>();
@@ -146,17 +139,19 @@ namespace UnityEngine
             return default(T);
         }
 
-        // By name among active objects, or by "a/b/c" path from a root ("/a/b" also works).
+        // By name among active objects, or by an "a/b/c" path whose first object may have a parent;
+        // "/a/b/c" starts from a root (as in the engine).
         public static GameObject Find(string name)
         {
             if (name.Contains("/"))
             {
+                bool fromRoot = name.StartsWith("/");
                 string path = name.TrimStart('/');
                 int slash = path.IndexOf('/');
                 string rootName = slash < 0 ? path : path.Substring(0, slash);
                 foreach (GameObject go in Engine.LiveObjects())
                 {
-                    if (go.m_Transform.m_Parent != null || go.m_Name != rootName || !go.m_ActiveSelf) continue;
+                    if ((fromRoot && go.m_Transform.m_Parent != null) || go.m_Name != rootName || !go.m_ActiveSelf) continue;
                     Transform t = slash < 0 ? go.m_Transform : go.m_Transform.FindExisting(path.Substring(slash + 1));
                     if (t != null && t.m_GameObject.activeInHierarchy) return t.m_GameObject;
                 }
@@ -176,17 +171,10 @@ namespace UnityEngine
 
         public GameObject gameObject => m_GameObject;
         public Transform transform => m_GameObject?.m_Transform;
-        public string tag { get { return m_GameObject.tag; } set { m_GameObject.tag = value; } }
         internal override string GetName() => m_GameObject != null ? m_GameObject.m_Name : m_Name;
         internal override void SetName(string value) { if (m_GameObject != null) m_GameObject.m_Name = value; else m_Name = value; }
 
         public T GetComponent<T>() => m_GameObject.GetComponent<T>();
-        public Component GetComponent(Type type) => m_GameObject.GetComponent(type);
-        public T[] GetComponents<T>() => m_GameObject.GetComponents<T>();
-        public T GetComponentInChildren<T>() => m_GameObject.GetComponentInChildren<T>();
-        public T GetComponentInChildren<T>(bool includeInactive) => m_GameObject.GetComponentInChildren<T>(includeInactive);
-        public T[] GetComponentsInChildren<T>() => m_GameObject.GetComponentsInChildren<T>();
-        public T[] GetComponentsInChildren<T>(bool includeInactive) => m_GameObject.GetComponentsInChildren<T>(includeInactive);
         public T GetComponentInParent<T>() => m_GameObject.GetComponentInParent<T>();
     }
 
@@ -206,7 +194,6 @@ namespace UnityEngine
                 if (m_GameObject != null) Engine.RefreshBehaviour(this);
             }
         }
-        public bool isActiveAndEnabled => m_EnableCalled;
     }
 
     public class MonoBehaviour : Behaviour { }

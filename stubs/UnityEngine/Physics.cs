@@ -1,4 +1,4 @@
-// Stands in for Unity's physics queries: Collider, BoxCollider, SphereCollider, MeshCollider, RaycastHit and Physics.Raycast(NonAlloc), with real ray geometry.
+// Stands in for Unity's physics queries: Collider, BoxCollider, SphereCollider, MeshCollider, RaycastHit and Physics.RaycastNonAlloc, with real ray geometry.
 using System;
 using System.Collections.Generic;
 
@@ -12,16 +12,10 @@ namespace UnityEngine
         public Collider collider => m_Collider;
         public float distance => m_Distance;
         public Vector3 point => m_Point;
-        public Transform transform => m_Collider != null ? m_Collider.transform : null;
     }
 
     public abstract class Collider : Component
     {
-        [SerializeField] bool m_Enabled = true;
-        [SerializeField] bool m_IsTrigger;
-        public bool enabled { get { return m_Enabled; } set { m_Enabled = value; } }
-        public bool isTrigger { get { return m_IsTrigger; } set { m_IsTrigger = value; } }
-
         // World-space box around the collider.
         public abstract Bounds bounds { get; }
 
@@ -81,7 +75,6 @@ namespace UnityEngine
     {
         [SerializeField] Vector3 m_Center = Vector3.zero;
         [SerializeField] Vector3 m_Size = Vector3.one;
-        public Vector3 center { get { return m_Center; } set { m_Center = value; } }
         public Vector3 size { get { return m_Size; } set { m_Size = value; } }
         internal override void OnAdded()
         {
@@ -96,8 +89,6 @@ namespace UnityEngine
     {
         [SerializeField] Vector3 m_Center = Vector3.zero;
         [SerializeField] float m_Radius = 0.5f;
-        public Vector3 center { get { return m_Center; } set { m_Center = value; } }
-        public float radius { get { return m_Radius; } set { m_Radius = value; } }
         internal override void OnAdded()
         {
             Mesh m = MeshOfObject();
@@ -139,7 +130,6 @@ namespace UnityEngine
     {
         [SerializeField] Mesh m_Mesh;
         [SerializeField] bool m_Convex;
-        public Mesh sharedMesh { get { return m_Mesh; } set { m_Mesh = value; } }
         public bool convex { get { return m_Convex; } set { m_Convex = value; } }
         internal override void OnAdded() { m_Mesh = MeshOfObject(); }
         public override Bounds bounds => m_Mesh == null ? new Bounds(transform.position, Vector3.zero) : LocalBoxBounds(m_Mesh.bounds.center, m_Mesh.bounds.size);
@@ -152,7 +142,7 @@ namespace UnityEngine
 
     public static class Physics
     {
-        // Every enabled collider on an active object; returned nearest first.
+        // Every collider on an active object; returned nearest first.
         static List<RaycastHit> Cast(Ray ray, float maxDistance)
         {
             List<RaycastHit> hits = new List<RaycastHit>();
@@ -161,7 +151,7 @@ namespace UnityEngine
                 if (!go.activeInHierarchy) continue;
                 foreach (Component c in go.m_Components)
                 {
-                    if (!(c is Collider col) || col.m_Destroyed || !col.enabled) continue;
+                    if (!(c is Collider col) || col.m_Destroyed) continue;
                     if (col.Intersect(ray, out float d) && d <= maxDistance)
                         hits.Add(new RaycastHit { m_Collider = col, m_Distance = d, m_Point = ray.GetPoint(d) });
                 }
@@ -170,13 +160,6 @@ namespace UnityEngine
             return hits;
         }
 
-        public static bool Raycast(Ray ray, out RaycastHit hitInfo) => Raycast(ray, out hitInfo, Mathf.Infinity);
-        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance)
-        {
-            List<RaycastHit> hits = Cast(ray, maxDistance);
-            hitInfo = hits.Count > 0 ? hits[0] : default(RaycastHit);
-            return hits.Count > 0;
-        }
         public static int RaycastNonAlloc(Ray ray, RaycastHit[] results) => RaycastNonAlloc(ray, results, Mathf.Infinity);
         public static int RaycastNonAlloc(Ray ray, RaycastHit[] results, float maxDistance)
         {

@@ -22,11 +22,7 @@ namespace UnityEngine
             set { m_Materials = (Material[])value.Clone(); }
         }
         // As in the engine: reading material(s) gives this renderer its own copy of each shared material.
-        public Material material
-        {
-            get { return m_Materials.Length > 0 ? Own(0) : null; }
-            set { sharedMaterial = value; if (value != null) value.m_Owner = this; }
-        }
+        public Material material => m_Materials.Length > 0 ? Own(0) : null;
         public Material[] materials
         {
             get
@@ -34,7 +30,6 @@ namespace UnityEngine
                 for (int i = 0; i < m_Materials.Length; i++) Own(i);
                 return (Material[])m_Materials.Clone();
             }
-            set { sharedMaterials = value; }
         }
         Material Own(int i)
         {
@@ -57,7 +52,6 @@ namespace UnityEngine
             while (m_BlendShapeWeights.Count <= index) m_BlendShapeWeights.Add(0f);
             m_BlendShapeWeights[index] = value;
         }
-        public float GetBlendShapeWeight(int index) => index < m_BlendShapeWeights.Count ? m_BlendShapeWeights[index] : 0f;
     }
 
     public class MeshFilter : Component
@@ -95,7 +89,6 @@ namespace UnityEngine
         public void SetColor(string name, Color value) { m_Colors[name] = value; }
         public Color GetColor(string name) => m_Colors.TryGetValue(name, out Color c) ? c : default(Color);
         public void SetFloat(string name, float value) { m_Floats[name] = value; }
-        public float GetFloat(string name) => m_Floats.TryGetValue(name, out float f) ? f : 0f;
         public void SetTexture(string name, Texture value) { m_Textures[name] = value; }
         public Texture GetTexture(string name) => m_Textures.TryGetValue(name, out Texture t) ? t : null;
         public bool HasProperty(string name) => m_Colors.ContainsKey(name) || m_Floats.ContainsKey(name) || m_Textures.ContainsKey(name);
@@ -114,28 +107,24 @@ namespace UnityEngine
         public Texture2D(int width, int height) { m_Width = width; m_Height = height; }
     }
 
+    // Blank: a name only, no pixels.
     public sealed class Sprite : Object
     {
-        public Texture2D texture { get; private set; }
-        public Rect rect { get; private set; }
-        public Vector2 pivot { get; private set; }
         public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot)
-            => new Sprite { texture = texture, rect = rect, pivot = pivot, m_Name = texture != null ? texture.name : "" };
+            => new Sprite { m_Name = texture != null ? texture.name : "" };
     }
 
-    public enum RenderTextureFormat { ARGB32 = 0, Depth = 1, ARGBHalf = 2, Default = 7, DefaultHDR = 9 }
+    public enum RenderTextureFormat { ARGB32 = 0, Default = 7 }
 
-    public enum TextureFormat { Alpha8 = 1, RGB24 = 3, RGBA32 = 4, ARGB32 = 5, RGBAHalf = 17 }
+    public enum TextureFormat { ARGB32 = 5, RGBAHalf = 17 }
 
     public class RenderTexture : Texture
     {
         bool m_Created;
         public RenderTexture(int width, int height, int depth, RenderTextureFormat format)
         {
-            m_Width = width; m_Height = height; this.depth = depth; this.format = format;
+            m_Width = width; m_Height = height;
         }
-        public int depth { get; set; }
-        public RenderTextureFormat format { get; set; }
         public int antiAliasing { get; set; } = 1;
         public bool Create() { m_Created = true; return true; }
         public void Release() { m_Created = false; }
@@ -155,7 +144,6 @@ namespace UnityEngine
     {
         internal static int s_Level;
         public static void SetQualityLevel(int index, bool applyExpensiveChanges) { s_Level = index; }
-        public static void SetQualityLevel(int index) { s_Level = index; }
         public static int GetQualityLevel() => s_Level;
     }
 
@@ -170,20 +158,11 @@ namespace UnityEngine
         readonly Dictionary<string, float> m_Floats = new Dictionary<string, float>();
         readonly Dictionary<string, bool> m_Bools = new Dictionary<string, bool>();
         public void SetFloat(string name, float value) { m_Floats[name] = value; }
-        public float GetFloat(string name) => m_Floats.TryGetValue(name, out float f) ? f : 0f;
-        public void SetBool(string name, bool value) { m_Bools[name] = value; }
         public bool GetBool(string name) => m_Bools.TryGetValue(name, out bool b) && b;
         public void SetTrigger(string name) { m_Bools[name] = true; }
-        public void ResetTrigger(string name) { m_Bools[name] = false; }
     }
 
-    public class ParticleSystem : Component
-    {
-        [SerializeField] bool m_Playing;
-        public bool isPlaying => m_Playing;
-        public void Play() { m_Playing = true; }
-        public void Stop() { m_Playing = false; }
-    }
+    public class ParticleSystem : Component { }
 
     public sealed class Canvas : Behaviour { }
 

@@ -16,8 +16,6 @@ namespace UnityEngine
     public class TextAsset : Object
     {
         readonly byte[] m_Bytes;
-        public TextAsset() : this("") { }
-        public TextAsset(string text) { m_Bytes = Encoding.UTF8.GetBytes(text); }
         internal TextAsset(byte[] bytes, string name) { m_Bytes = bytes; m_Name = name; }
         public byte[] bytes => (byte[])m_Bytes.Clone();
         public string text => Encoding.UTF8.GetString(m_Bytes);
@@ -30,8 +28,7 @@ namespace UnityEngine
         internal static bool IsImage(string file) => Array.IndexOf(s_ImageExtensions, Path.GetExtension(file).ToLowerInvariant()) >= 0;
 
         public static T Load<T>(string path) where T : Object => Load(path, typeof(T)) as T;
-        public static Object Load(string path) => Load(path, typeof(Object));
-        public static Object Load(string path, Type type)
+        static Object Load(string path, Type type)
         {
             string full = Path.Combine(Application.dataPath, "Resources", path);
             string dir = Path.GetDirectoryName(full);
@@ -93,9 +90,7 @@ namespace UnityEngine
             => string.Equals(Path.GetFileName(entry), name, StringComparison.OrdinalIgnoreCase)
             || string.Equals(Path.GetFileNameWithoutExtension(entry), name, StringComparison.OrdinalIgnoreCase);
 
-        public T LoadAsset<T>(string name) where T : Object => LoadAsset(name, typeof(T)) as T;
-        public Object LoadAsset(string name) => LoadAsset(name, typeof(Object));
-        public Object LoadAsset(string name, Type type)
+        public Object LoadAsset(string name)
         {
             if (m_Unloaded) return null;
             byte[] data = null;
@@ -118,7 +113,7 @@ namespace UnityEngine
                     }
             }
             if (data == null) return null;
-            Object o = Resources.FromBytes(data, Path.GetFileName(file), type);
+            Object o = Resources.FromBytes(data, Path.GetFileName(file), typeof(Object));
             if (o != null) m_Loaded.Add(o);
             return o;
         }

@@ -6,8 +6,7 @@ namespace UnityEngine.XR.iOS
 {
     public enum UnityAREnvironmentTexturing
     {
-        UnityAREnvironmentTexturingNone,
-        UnityAREnvironmentTexturingManual
+        UnityAREnvironmentTexturingManual = 1
     }
 
     [Flags]
@@ -39,14 +38,11 @@ namespace UnityEngine.XR.iOS
 
     public enum ARTrackingState
     {
-        ARTrackingStateNotAvailable,
-        ARTrackingStateLimited,
-        ARTrackingStateNormal
+        ARTrackingStateNormal = 2
     }
 
     public enum ARTrackingStateReason
     {
-        ARTrackingStateReasonNone
     }
 
     public enum LightDataType
