@@ -76,12 +76,14 @@ public class FrameworkTests : GameRun
 
     // ---- helpers ----
 
-    // Level n from the menu's level dialog (its pack bought), run until its intro is over. Blank
-    // art puts the zoom cameras inside the cage, where Game picks nothing: they stand outside it.
+    // Level n from the menu's level dialog (a bonus pack bought there first), run until its intro
+    // is over. Blank art puts the zoom cameras inside the cage, where Game picks nothing: they stand
+    // outside it.
     static void StartLevel(int n)
     {
-        Save(s => { s.tutorialFinished = true; if (n > 10) s.bonusUnlocked[(n - 1) / 5 - 2] = 1; });
+        Save(s => s.tutorialFinished = true);
         WaitForMenu();
+        if (n > 10) Buy(() => Get<Menu>().showLevelDialog((n - 1) / 5));
         PickLevel(n);
         WaitForLevel(n, 20f);
         foreach (Element cam in Elements().Where(e => e.localName.StartsWith("cam") && !e.localName.Contains("#")))

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Reflection.Emit;
 using UnityEngine;
+using UnityEngine.Purchasing;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
@@ -99,6 +100,17 @@ public abstract class GameRun : IDisposable
         PlayerSave saved = PlayerSave.current;
         PlayerSave.current = playing;
         return saved;
+    }
+
+    // A purchase as the player makes it, approved by the test at the stand-in store: purchase is the
+    // game's own entry (a locked pack picked in the menu, Menu.buyGems/buyVip/buyNoAds, the hint
+    // screen's buyNoAds/buyVip). Frames run until Menu.Update or hintAdScreen.Update has applied it
+    // and the menu's fades are over.
+    protected static void Buy(Action purchase)
+    {
+        StandInStore.ApproveNextPurchase();
+        purchase();
+        Assert.True(RunUntil(() => Products.update().Count == 0 && Find("fadeOverlay") == null, 5f));
     }
 
     // Menu.FadeToScreen's index order (Menu.Start).

@@ -2,19 +2,20 @@ using UnityEngine;
 using Xunit;
 
 // One puzzle of each level written for issue 5, solved with touches after the level starts from
-// the menu. The save (written by the game's own save code) has the tutorial finished and packs 3
-// and 4 bought.
+// the menu. The save (written by the game's own save code) has the tutorial finished; the level's
+// pack is bought in the menu.
 public class LevelPuzzleTests : GameRun
 {
     public LevelPuzzleTests()
     {
-        Save(s => { s.tutorialFinished = true; s.bonusUnlocked[0] = s.bonusUnlocked[1] = 1; });
+        Save(s => s.tutorialFinished = true);
     }
 
-    // Level n from the menu's level dialog, run until its intro is over.
+    // Level n from the menu's level dialog (its pack bought there first), run until its intro is over.
     static void StartLevel(int n)
     {
         WaitForMenu();
+        Buy(() => Get<Menu>().showLevelDialog((n - 1) / 5));
         PickLevel(n);
         WaitForLevel(n, 15f);
     }

@@ -98,8 +98,8 @@ public class LevelTests : GameRun
     [Fact]
     public void Level16IsPlayedToItsEndAndTheEagleFlies()
     {
-        // The eagle pack was bought earlier (the save says so).
-        StartLevel(s => { s.tutorialFinished = true; s.bonusUnlocked[1] = 1; }, 16, 16);
+        // The eagle pack is bought in the menu (StartLevel).
+        StartLevel(s => s.tutorialFinished = true, 16, 16);
         Assert.Equal(15, Game.currentSelectedLevel);
 
         // Four rotators of three rings (eight steps, 133 px of sideways drag a step) free the
@@ -153,10 +153,9 @@ public class LevelTests : GameRun
     [Fact]
     public void Level24IsPlayedToItsEndTheDoveFliesAndTheGameIsFinished()
     {
-        // The dove pack was bought earlier and every other level is finished.
+        // Every other level is finished; the dove pack is bought in the menu (StartLevel).
         StartLevel(s => {
             s.tutorialFinished = true;
-            s.bonusUnlocked[2] = 1;
             for (int i = 0; i < 25; i++) if (i != 23) s.levelsFinished[i] = 1;
         }, 24, 24);
         Assert.Equal(23, Game.currentSelectedLevel);
@@ -247,12 +246,13 @@ public class LevelTests : GameRun
         Assert.True(Game.gameToMenu.gameFinishDialog);
     }
 
-    // From the start screen, on the given save: level pick from the menu; returns once level n (the
-    // one the pick loads, as its cage is named) is in play.
+    // From the start screen, on the given save: level pick from the menu (a bonus pack bought there
+    // first); returns once level n (the one the pick loads, as its cage is named) is in play.
     void StartLevel(Action<PlayerSave> save, int pick, int n)
     {
         Save(save);
         WaitForMenu();
+        if (pick > 10) Buy(() => Get<Menu>().showLevelDialog((pick - 1) / 5));
         PickLevel(pick);
         WaitForLevel(n, 20f);
         // Blank art puts the zoom cameras at the cage origin, inside the cage's inside collider,

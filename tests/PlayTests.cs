@@ -220,17 +220,15 @@ public class PlayTests : GameRun
 
     // ---- helpers ----
 
-    // Writes the save a player who reaches sel holds, starts the game from its first scene, picks
-    // the level in the menu and waits for the level's intro.
+    // Writes the save a player who reaches sel holds, starts the game from its first scene, buys
+    // in the menu what the level needs (its bonus pack; the gems for the epilogue), picks the level
+    // there and waits for the level's intro.
     static void StartLevel(int sel)
     {
-        Save(s =>
-        {
-            s.tutorialFinished = sel != 999;
-            if (sel >= 10 && sel < 25) s.bonusUnlocked[sel / 5 - 2] = 1; // a buyer of the pack
-            if (sel == 1000) { s.gemsUnlocked = true; PlayerSave.collectAllGems(); } // a buyer of the gems
-        });
+        Save(s => s.tutorialFinished = sel != 999);
         WaitForMenu();
+        if (sel >= 10 && sel < 25) Buy(() => Get<Menu>().showLevelDialog(sel / 5));
+        if (sel == 1000) Buy(Get<Menu>().buyGems);
         if (sel >= 25) Get<Menu>().levelButtonClick(sel == 999 ? 0 : sel); // the tutorial comes before any level
         else PickLevel(sel + 1);
         WaitForLevel(sel + 1, 15f);

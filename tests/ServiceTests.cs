@@ -33,12 +33,12 @@ public class ServiceTests : GameRun
     {
         Save(s => s.tutorialFinished = true);
         WaitForMenu();
+        Buy(Get<Menu>().buyNoAds);
         PlayFromMenu(2);
         Game game = Game.instance;
         hintAdScreen hint = game.hintAdScreenRefrence.GetComponent<hintAdScreen>();
 
-        // With no-ads owned the hint shows at once.
-        PlayerSave.current.noAdsUnlocked = true;
+        // With no-ads owned (bought in the menu) the hint shows at once.
         game.ShowHintAdScreen();
         EngineHost.Step();
         Assert.True(Shown(hint, "hintScreen"));
@@ -230,9 +230,14 @@ public class ServiceTests : GameRun
         WaitForLevel(8, 40f);
         Assert.Equal(1, Count("StandInAds: showing video"));
 
-        // No-ads owned: no ad.
+        // No-ads bought in the level's hint screen: no ad.
         StandInAds.ready = true;
-        PlayerSave.current.noAdsUnlocked = true;
+        hintAdScreen hint = Game.instance.hintAdScreenRefrence.GetComponent<hintAdScreen>();
+        Game.instance.ShowHintAdScreen();
+        EngineHost.Step();
+        hint.showIAP();
+        Buy(hint.buyNoAds);
+        hint.Back();
         LevelBase.finishLevel();
         WaitForLevel(9, 40f);
         Assert.Equal(1, Count("StandInAds: showing video"));
