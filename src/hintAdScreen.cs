@@ -201,7 +201,7 @@ public class hintAdScreen : MonoBehaviour
                     iapScreen.gameObject.SetActive(true);
                 }
             }
-            if (purchase.product == "com.elretra.thebirdcage.noads" || purchase.product == "com.elretra.thebirdcage.vip")
+            if (purchase.product == "com.elretra.thebirdcage.noads" || purchase.product == Products.ProductVip)
             {
                 spinnerScreen.gameObject.SetActive(false);
                 optionsButton.SetActive(true);
