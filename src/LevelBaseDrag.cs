@@ -179,7 +179,9 @@ public partial class LevelBase
     /// <summary>
     /// Moves current by delta within min..max. Released past threshold it snaps to max at once
     /// and returns true on that call; with lockAtEnd the element is then unusable and no longer
-    /// moves. needsFocus limits the drag to while the element itself is focused.
+    /// moves. Snapped to the clip's end (max 1), it is left playing there, so that Game raises its
+    /// Animation event as for any clip that ends. needsFocus limits the drag to while the element
+    /// itself is focused.
     /// </summary>
     public static bool dragSnapToEnd(InteractionEvent type, Element e, float delta, float threshold, bool needsFocus = false, bool lockAtEnd = true, float min = 0f, float max = 1f)
     {
@@ -192,6 +194,12 @@ public partial class LevelBase
                 e.current = e.commited = max;
                 if (lockAtEnd)
                     e.usable = false;
+                if (max >= 1f) {
+                    e.animationSpeed = 1f;
+                    e.animationClipCount = 1;
+                    e.animateToHotspot = -1;
+                    e.animationState = AnimationState.Playing;
+                }
                 return true;
             }
             return false;
@@ -206,7 +214,8 @@ public partial class LevelBase
 
     /// <summary>
     /// Moves current by delta within 0..1. Released past threshold the clip plays to its end; with
-    /// keepAtEnd it stays there and the call returns true, otherwise it plays back to the start
+    /// keepAtEnd it stays there, the element is unusable from then on (until the level makes it
+    /// usable again) and the call returns true, otherwise it plays back to the start
     /// once there and the release does not count. Released below threshold it plays back to the
     /// start. No drag while the clip plays.
     /// </summary>
@@ -227,6 +236,8 @@ public partial class LevelBase
                 playAnimation(e, e.animationClip, 1f, 0f, 0f, null, 1, false);
                 e.commited = 1f;
                 track.returnToStart = !keepAtEnd;
+                if (keepAtEnd)
+                    e.usable = false;
                 return keepAtEnd;
             }
             playAnimation(e, e.animationClip, -1f, 0f, 0f, null, 1, false);

@@ -46,6 +46,17 @@ public class FrameworkTests : GameRun
         Assert.True(RunUntil(() => LevelBase9.empHookController.animationState != AnimationState.Idle, 2f));
         Run(2f);
         Assert.Equal(1f, master.current);
+        PullDown(master); // counted once: a second pull starts nothing
+        Assert.False(LevelBase.isPlaying(LevelBase9.extendBase));
+    }
+
+    [Fact]
+    public void ASlideDoorDraggedOpenLetsTheLevelGoOnAtItsEnd()
+    {
+        StartLevel(3);
+        PlaceInFront(LevelBase3.doorSlide1);
+        Drag(LevelBase3.doorSlide1, new Vector2(-150f, 0f));
+        Assert.True(RunUntil(() => LevelBase3.centerDoorKey.usable, 2f));
     }
 
     [Fact]
