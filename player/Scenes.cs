@@ -109,7 +109,28 @@ public static class Scenes
         OnClick(menu, ("restoreButton", menu.Restore), ("buyNoAdsButton", menu.buyNoAds), ("vipPanelButton", menu.buyVip),
             ("buttonAchievements", menu.ShowAchievements), ("buttonGooglePlayServicesLogin", menu.googlePlayServicesLogin),
             ("buttonGooglePlayServicesLogout", menu.googlePlayServicesLogout), ("moreGamesButton", menu.openMoreGamesPromoLink),
-            ("arModeToggle", menu.ToggleArMode), ("endLevelPlay", () => menu.levelButtonClick(1000))); // the epilogue's play button
+            ("arModeToggle", menu.ToggleArMode), ("endLevelPlay", () => menu.levelButtonClick(1000)), // the epilogue's play button
+            ("levelSelectScreen/treeButton", menu.loadTreeScene), ("gemsDialog/buyButton", menu.buyGems),
+            ("optionsScreen/musicButton", menu.ToggleMusic), ("optionsScreen/soundButton", menu.ToggleSound),
+            ("optionsScreen/qualityButton", menu.CycleGraphicsQualityLevel), ("hapticFeedback", menu.toggleHapticFeedback),
+            ("crossPromoScreen/linkButton", menu.openCrossPromoLink), ("moreGamesScreen/promoButton", menu.openPromoLink),
+            ("rateNowScreen/rateButton", menu.RateGame));
+        foreach (int pack in Enumerable.Range(0, 5)) OnClick(menu, ("levelSelectScreen/packButton" + pack, () => menu.showLevelDialog(pack)));
+        // The start screen's buttons to the menu's screens (FadeToScreen's order), each with its way back
+        // (level select's is above).
+        string[] screens = "startScreen levelSelectScreen gameModeScreen optionsScreen settingsScreen moreGamesScreen creditsScreen noCameraScreen buyNoAdsScreen notesScreen".Split(' ');
+        foreach (int i in new[] { 1, 2, 3, 4, 5, 6, 9 })
+        {
+            OnClick(menu, ("startScreen/" + screens[i] + "Button", () => menu.FadeToScreen(i)));
+            if (i > 1) Back(ui.Find(screens[i]), null, () => menu.FadeToScreen(0));
+        }
+        // The dialogs' close buttons hide them; a finished pack's then lets the menu show what comes next.
+        foreach (GameObject d in menu.packFinishDialog.Concat(new[] { dialog, menu.gemsDialog, menu.gameFinishDialog, menu.epilogueFinishDialog }))
+        {
+            Button close = Add<Button>("closeButton", d.transform);
+            close.onClick.AddListener(() => d.SetActive(false));
+            if (menu.packFinishDialog.Contains(d)) close.onClick.AddListener(menu.packFinishDialogClosed);
+        }
     }
 
     static LevelButtonNew LevelButton(int i, Transform parent)
@@ -122,7 +143,8 @@ public static class Scenes
     static void Ads()
     {
         Transform ui = Canvas();
-        Wire(ui.gameObject.AddComponent<AdsScreen>(), "errorScreen", Obj("errorScreen", ui, false));
+        AdsScreen ads = Wire(ui.gameObject.AddComponent<AdsScreen>(), "errorScreen", Obj("errorScreen", ui, false));
+        OnClick(ads, ("errorScreen/retryButton", ads.LoadNextLevel), ("errorScreen/closeButton", ads.HideErrorScreen));
     }
 
     static void Environment(int k)
@@ -147,7 +169,8 @@ public static class Scenes
         Game game = Add<Game>("Game", ui);
         Back(options.transform, null, game.HideOptionsScreen);
         Wire(game, "fadeScreenRefrence", Wire(Add<FadeScreen>("fadeScreen", ui), "noteImages", 27),
-            "normalModeScreenRefrence", Rect(hud), "arModeScreenRefrence", Rect(Obj("arModeScreen", ui)),
+            "normalModeScreenRefrence", Rect(hud), "normalModeHelpButton", Obj("normalModeHelpButton", hud.transform),
+            "unzoomButton", Rect(Obj("unzoomButton", hud.transform)), "arModeScreenRefrence", Rect(Obj("arModeScreen", ui)),
             "placeCageScreenRefrence", Rect(Wire(Add<PlaceCageScreen>("placeCageScreen", ui))),
             "optionsScreenRefrence", Rect(options), "settingsScreenRefrence", Rect(Obj("settingsScreen", ui, false)),
             "notesGridRefrence", Rect(grid), "notesScreenRefrence", notes, "hintAdScreenRefrence", Rect(hint),
@@ -163,10 +186,19 @@ public static class Scenes
             "introCameraHeightAnimation", Ease(2f, 1f),
             "introCameraDistanceAnimation", Ease(3f, 1.75f));
         OnClick(game, ("unzoomButton", game.UnzoomCamera), ("restoreButton", game.Restore),
-            ("normalModeHelpButton", game.ShowHintAdScreen), ("arModeHelpButton", game.ShowHintAdScreen));
+            ("normalModeHelpButton", game.ShowHintAdScreen), ("arModeHelpButton", game.ShowHintAdScreen),
+            ("optionsScreenRefrence/musicButton", game.ToggleMusic), ("optionsScreenRefrence/soundButton", game.ToggleSound),
+            ("optionsScreenRefrence/qualityButton", game.CycleGraphicsQualityLevel), ("hapticFeedback", game.toggleHapticFeedback),
+            ("optionsScreenRefrence/settingsButton", game.ShowSettingsScreen), ("optionsScreenRefrence/achievementsButton", game.ShowAchievementsScreen),
+            ("optionsScreenRefrence/menuButton", game.BackToMainMenu), ("gemTutorialScreenReference/closeButton", game.hideGemsScreen),
+            ("crossPromo/linkButton", game.openCrossPromoLink));
+        OnClick(notes, ("note", game.closeNote));
+        OnClick(game.fadeScreenRefrence, ("notePanel", game.fadeScreenRefrence.dismissNote));
         OnClick(hint, ("backButton", hint.Back), ("optionsButton", game.ShowOptionsScreen),
             ("selectionScreenDiamondsButton", game.showGemsScreen), ("hintsScreenDiamondsButton", game.showGemsScreen),
-            ("selectionScreenNotesButton", game.ShowNotesScreen), ("hintsScreenNotesButton", game.ShowNotesScreen));
+            ("selectionScreenNotesButton", game.ShowNotesScreen), ("hintsScreenNotesButton", game.ShowNotesScreen),
+            ("selectionScreen/yesButton", hint.ShowHintScreen), ("selectionScreen/iapButton", hint.showIAP), ("iapScreen/vipButton", hint.buyVip),
+            ("iapScreen/noAdsButton", hint.buyNoAds), ("adErrorScreen/closeButton", hint.CloseErrorScreen), ("hintScreen/hintButton", hint.PlayHint));
         PlaceCageScreen placeCage = game.placeCageScreenRefrence.GetComponent<PlaceCageScreen>();
         OnClick(placeCage, ("placeCageButton", placeCage.Play), ("playButton", placeCage.Play));
     }
@@ -301,13 +333,15 @@ public static class Scenes
     }
 
     // The inspector's onClick entries: the button on each named field's object (added if it has
-    // none) calls the handler.
+    // none), or on a button "field/name" made below it, calls the handler.
     static void OnClick(Component c, params (string field, UnityAction handler)[] buttons)
     {
         foreach ((string field, UnityAction handler) in buttons)
         {
-            object v = c.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(c);
+            string[] path = field.Split('/');
+            object v = c.GetType().GetField(path[0], BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(c);
             GameObject g = v as GameObject ?? ((Component)v).gameObject;
+            if (path.Length > 1) g = Obj(path[1], g.transform);
             (g.GetComponent<Button>() ?? g.AddComponent<Button>()).onClick.AddListener(handler);
         }
     }

@@ -94,7 +94,7 @@ public class FrameworkTests : GameRun
     {
         Save(s => s.tutorialFinished = true);
         WaitForMenu();
-        if (n > 10) Buy(() => Get<Menu>().showLevelDialog((n - 1) / 5));
+        if (n > 10) Buy(() => PressPack((n - 1) / 5));
         PickLevel(n);
         WaitForLevel(n, 20f);
         foreach (Element cam in Elements().Where(e => e.localName.StartsWith("cam") && !e.localName.Contains("#")))

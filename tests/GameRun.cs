@@ -103,9 +103,9 @@ public abstract class GameRun : IDisposable
     }
 
     // A purchase as the player makes it, approved by the test at the stand-in store: purchase is the
-    // game's own entry (a locked pack picked in the menu, Menu.buyGems/buyVip/buyNoAds, the hint
-    // screen's buyNoAds/buyVip). Frames run until Menu.Update or hintAdScreen.Update has applied it
-    // and the menu's fades are over.
+    // press or the game's own entry (a locked pack picked in the menu, Menu.buyGems/buyVip/buyNoAds,
+    // the hint screen's buyNoAds/buyVip). Frames run until Menu.Update or hintAdScreen.Update has
+    // applied it and the menu's fades are over.
     protected static void Buy(Action purchase)
     {
         StandInStore.ApproveNextPurchase();
@@ -123,17 +123,36 @@ public abstract class GameRun : IDisposable
 
     protected static void WaitForMenu(float seconds = 30f) => Assert.True(RunUntil(() => OnScreen("startScreen"), seconds));
 
+    // A press of the shown button at this path (a name, or "parent/name").
+    protected static void Press(string path) => Find(path).GetComponent<Button>().onClick.Invoke();
+
+    // From the start screen: its button to the screen, pressed, until the screen shows alone.
+    protected static void Open(string screen)
+    {
+        Press("startScreen/" + screen + "Button");
+        Assert.True(RunUntil(() => OnScreen(screen)));
+    }
+
+    // In a level: the options screen's menu button.
     protected static void BackToMenu(float seconds = 30f)
     {
-        Game.instance.BackToMainMenu();
+        Game.instance.ShowOptionsScreen();
+        Press("optionsScreen/menuButton");
         WaitForMenu(seconds);
+    }
+
+    // Pack p's button on level select (opened from the start screen if it isn't showing).
+    protected static void PressPack(int p)
+    {
+        if (Find("levelSelectScreen") == null) Open("levelSelectScreen");
+        Press("levelSelectScreen/packButton" + p);
     }
 
     // Level n (1-25) from its pack's level dialog.
     protected static void PickLevel(int n)
     {
-        Get<Menu>().showLevelDialog((n - 1) / 5);
-        Find("levelButton" + ((n - 1) % 5 + 1)).GetComponent<Button>().onClick.Invoke();
+        PressPack((n - 1) / 5);
+        Press("levelButton" + ((n - 1) % 5 + 1));
     }
 
     // Level n (as its cage is named: 1-25, 1000 the tutorial, 1001 the epilogue) is in play: its cage

@@ -15,7 +15,7 @@ public class LevelPuzzleTests : GameRun
     static void StartLevel(int n)
     {
         WaitForMenu();
-        Buy(() => Get<Menu>().showLevelDialog((n - 1) / 5));
+        Buy(() => PressPack((n - 1) / 5));
         PickLevel(n);
         WaitForLevel(n, 15f);
     }

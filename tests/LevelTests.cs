@@ -252,7 +252,7 @@ public class LevelTests : GameRun
     {
         Save(save);
         WaitForMenu();
-        if (pick > 10) Buy(() => Get<Menu>().showLevelDialog((pick - 1) / 5));
+        if (pick > 10) Buy(() => PressPack((pick - 1) / 5));
         PickLevel(pick);
         WaitForLevel(n, 20f);
         // Blank art puts the zoom cameras at the cage origin, inside the cage's inside collider,

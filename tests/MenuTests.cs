@@ -32,8 +32,10 @@ public class MenuTests : GameRun
 
     static string Text(string name) => Find(name).GetComponent<Text>().text;
 
-    // The haptic row is hidden at start (Menu.Start, Game.Start); its label is set all the same.
-    static string HapticText() => Find("Canvas").transform.Find("hapticRow/hapticFeedback").GetComponent<Text>().text;
+    // The haptic row, its button and label, is hidden at start (Menu.Start, Game.Start): no player
+    // can press it, so the test presses it where it is hidden; its label is set all the same.
+    static Transform Haptic() => Find("Canvas").transform.Find("hapticRow/hapticFeedback");
+    static string HapticText() => Haptic().GetComponent<Text>().text;
 
     // J1, J2, J8: the start screen, each menu screen faded to by index, the notes browser paged by
     // swipes, the cross-promotion link.
@@ -51,8 +53,7 @@ public class MenuTests : GameRun
             Assert.True(RunUntil(() => OnScreen(screens[i]), 2f), screens[i]);
         }
 
-        menu.FadeToScreen(9);
-        Assert.True(RunUntil(() => OnScreen("notesScreen")));
+        Open("notesScreen");
         Assert.Equal(20, Find("Content").transform.childCount);
         Assert.Equal("1 / 20", Text("scrollPages"));
         Assert.Equal("This note has not been found yet.", Text("noteText"));
@@ -64,7 +65,9 @@ public class MenuTests : GameRun
         Assert.Equal("Note from level 2", Text("noteText"));
         pager.MoveBackPage();
         Assert.True(RunUntil(() => Text("scrollPages") == "1 / 20", 2f));
-        menu.openCrossPromoLink();
+        menu.FadeToScreen(10);
+        Assert.True(RunUntil(() => OnScreen("crossPromoScreen")));
+        Press("crossPromoScreen/linkButton");
         Assert.StartsWith("Application.OpenURL: ", Debug.history.Last());
         NoErrors();
     }
@@ -77,12 +80,11 @@ public class MenuTests : GameRun
         Save(s => { for (int i = 0; i < 74; i++) s.gemsCollected[i] = 1; });
         WaitForMenu();
         Menu menu = Get<Menu>();
-        menu.FadeToScreen(1);
-        Assert.True(RunUntil(() => OnScreen("levelSelectScreen")));
+        Open("levelSelectScreen");
 
         for (int pack = 2; pack <= 4; pack++)
         {
-            menu.showLevelDialog(pack);
+            PressPack(pack);
             Assert.Contains("OnPurchaseFailed " + Products.ProductBonusBase + (pack - 1) + " PaymentDeclined", Debug.history);
             Assert.True(RunUntil(() => OnScreen("levelSelectScreen")));
             Assert.Null(Find("levelDialog"));
@@ -93,13 +95,13 @@ public class MenuTests : GameRun
 
         menu.levelButtonClick(1000);
         Assert.NotNull(Find("gemsDialog"));
-        menu.buyGems();
+        Press("gemsDialog/buyButton");
         Run(1f);
         Assert.False(PlayerSave.current.gemsUnlocked);
         Assert.Equal(new[] { "Loading", "LevelSelect" }, loaded);
 
         Game.registerGemPickup(24, 2); // the 75th gem
-        Find("gemsDialog").SetActive(false);
+        Press("gemsDialog/closeButton");
         menu.levelButtonClick(1000);
         Assert.Null(Find("gemsDialog"));
         Assert.Equal(1000, Game.levelAfterTutorial);
@@ -161,7 +163,7 @@ public class MenuTests : GameRun
         Assert.True(RunUntil(() => OnScreen("levelSelectScreen")));
         Assert.NotNull(Find("packFinishDialog4"));
         Assert.Null(Find("gameFinishDialog"));
-        Get<Menu>().packFinishDialogClosed();
+        Press("packFinishDialog4/closeButton");
         Assert.NotNull(Find("gameFinishDialog"));
         Assert.NotNull(Find("crossPromoScreen"));
 
@@ -187,14 +189,9 @@ public class MenuTests : GameRun
     {
         Save(s => s.tutorialFinished = true);
         WaitForMenu();
-        Menu menu = Get<Menu>();
-        menu.FadeToScreen(3);
-        Assert.True(RunUntil(() => OnScreen("optionsScreen")));
-        menu.ToggleMusic();
-        menu.ToggleSound();
-        menu.CycleGraphicsQualityLevel();
-        menu.CycleGraphicsQualityLevel();
-        menu.toggleHapticFeedback();
+        Open("optionsScreen");
+        foreach (string button in new[] { "music", "sound", "quality", "quality" }) Press("optionsScreen/" + button + "Button");
+        Haptic().GetComponent<Button>().onClick.Invoke();
         EngineHost.Step();
         Assert.Equal(-144f, Mixer("SoundtrackVolume"));
         Assert.Equal(-144f, Mixer("SfxVolume"));
@@ -203,14 +200,15 @@ public class MenuTests : GameRun
         PlayerSave saved = Saved();
         Assert.Equal(new object[] { false, false, (short)0, false }, new object[] { saved.musicEnabled, saved.soundEnabled, saved.qualityLevel, saved.hapticFeedback });
 
+        PressBack();
+        WaitForMenu();
         PickLevel(1);
         Assert.True(RunUntil(() => Playing("Level1")));
         Assert.Equal(-144f, Mixer("SoundtrackVolume"));
         Game game = Game.instance;
         game.ShowOptionsScreen();
-        game.ToggleMusic();
-        game.CycleGraphicsQualityLevel();
-        game.toggleHapticFeedback();
+        foreach (string button in new[] { "music", "quality" }) Press("optionsScreen/" + button + "Button");
+        Haptic().GetComponent<Button>().onClick.Invoke();
         EngineHost.Step();
         Assert.Equal(0f, Mixer("SoundtrackVolume"));
         Assert.Equal(new[] { "\uF028", "\uF026", "Quality: Medium", "Haptic feedback: On" }, new[] { Text("MusicIcon"), Text("SoundIcon"), Text("qualityText"), HapticText() });
@@ -228,8 +226,11 @@ public class MenuTests : GameRun
         WaitForMenu();
         Assert.Contains("Save file not found: " + Path.Combine(saveFolder, PlayerSave.SAVE_FILE_NAME), Debug.history);
         Assert.True(Audio.soundtrackOn);
-        Get<Menu>().ToggleMusic();
-        Get<Menu>().CycleGraphicsQualityLevel();
+        Open("optionsScreen");
+        Press("optionsScreen/musicButton");
+        Press("optionsScreen/qualityButton");
+        PressBack();
+        WaitForMenu();
         PickLevel(1);
         Assert.True(RunUntil(() => Playing("Level1000")));
         LevelBase.finishLevel();
@@ -245,13 +246,17 @@ public class MenuTests : GameRun
         Assert.Equal(-144f, Mixer("SoundtrackVolume"));
         Assert.Equal(2, QualitySettings.GetQualityLevel());
         Assert.Equal(1, Find("treeBirds").transform.Cast<Transform>().Count(t => t.gameObject.activeSelf));
-        Get<Menu>().showLevelDialog(0);
+        PressPack(0);
         Assert.NotNull(Find("Canvas/levelDialog/levelButton1/check"));
         Assert.Equal(new[] { true, false, false }, Enumerable.Range(0, 3).Select(i => Find("Canvas/levelDialog/levelButton1/gems" + i) != null));
         Assert.Null(Find("Canvas/levelDialog/levelButton2/check"));
-        Get<Menu>().FadeToScreen(9);
-        Assert.True(RunUntil(() => OnScreen("notesScreen")));
+        Press("levelDialog/closeButton");
+        PressBack();
+        WaitForMenu();
+        Open("notesScreen");
         Assert.Equal("Note from level 1", Text("noteText"));
+        PressBack();
+        WaitForMenu();
         PickLevel(2);
         Assert.True(RunUntil(() => Playing("Level2")));
         NoErrors();
@@ -296,8 +301,7 @@ public class MenuTests : GameRun
         Assert.Equal(new[] { "Environment1", "Level1" }, LoadedScenes());
 
         BackToMenu();
-        Get<Menu>().FadeToScreen(1);
-        Assert.True(RunUntil(() => OnScreen("levelSelectScreen")));
+        Open("levelSelectScreen");
         PressBack();
         Assert.False(EngineHost.quitRequested);
         WaitForMenu();
@@ -311,7 +315,8 @@ public class MenuTests : GameRun
     public void TheTreeSceneOpensFromTheMenuAndGoesBack()
     {
         WaitForMenu();
-        Get<Menu>().loadTreeScene();
+        Open("levelSelectScreen");
+        Press("levelSelectScreen/treeButton");
         Assert.True(RunUntil(() => LoadedScenes().SequenceEqual(new[] { "Level0" })));
         Run(5f);
         AudioSource[] playing = Find("Audio").GetComponents<AudioSource>().Where(s => s.isPlaying).ToArray();

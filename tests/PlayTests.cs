@@ -111,7 +111,7 @@ public class PlayTests : GameRun
         Assert.False(Game.cameraZoomed);
         ZoomWith(LevelBase1000.keyHoleZoom);
         Assert.True(Game.cameraZoomed && Game.instance.unzoomButton.gameObject.activeSelf);
-        Game.instance.UnzoomCamera();
+        Press("unzoomButton");
         Assert.False(Game.cameraZoomed || Game.instance.unzoomButton.gameObject.activeSelf);
         Assert.True(LevelBase1000.keyHoleZoom.usable);
     }
@@ -165,7 +165,7 @@ public class PlayTests : GameRun
         Assert.Equal(new byte[] { 0, 1, 0, 0 }, Saved().gemsCollected.Take(4));
 
         BackToMenu(20f);
-        Get<Menu>().showLevelDialog(0);
+        PressPack(0);
         Assert.Equal(new[] { true, false, false }, Enumerable.Range(0, 3).Select(i => Find("levelButton1").transform.Find("gems" + i).gameObject.activeSelf));
         Assert.Equal("1/75", Find("endLevelGemsText").GetComponent<Text>().text);
     }
@@ -181,7 +181,7 @@ public class PlayTests : GameRun
         Assert.False(LevelBase1.note.visible);
         Assert.Equal(1, Saved().notesCollected[0]);
         Assert.True(RunUntil(() => !notes.IsShowing(), 5f));
-        Game.instance.closeNote();
+        Press("notesScreen/note");
         Assert.True(RunUntil(() => !notes.gameObject.activeSelf, 2f));
 
         Game.instance.ShowNotesScreen();
@@ -189,8 +189,7 @@ public class PlayTests : GameRun
         AssertFirstNoteFound(notes);
 
         BackToMenu(20f);
-        Get<Menu>().FadeToScreen(9);
-        Assert.True(RunUntil(() => Find("notesGrid") != null));
+        Open("notesScreen");
         Run(0.5f);
         AssertFirstNoteFound(Get<NotesScreen>());
     }
@@ -227,8 +226,8 @@ public class PlayTests : GameRun
     {
         Save(s => s.tutorialFinished = sel != 999);
         WaitForMenu();
-        if (sel >= 10 && sel < 25) Buy(() => Get<Menu>().showLevelDialog(sel / 5));
-        if (sel == 1000) Buy(Get<Menu>().buyGems);
+        if (sel >= 10 && sel < 25) Buy(() => PressPack(sel / 5));
+        if (sel == 1000) { Get<Menu>().levelButtonClick(1000); Buy(() => Press("gemsDialog/buyButton")); } // the epilogue's dialog sells the gems
         if (sel >= 25) Get<Menu>().levelButtonClick(sel == 999 ? 0 : sel); // the tutorial comes before any level
         else PickLevel(sel + 1);
         WaitForLevel(sel + 1, 15f);

@@ -1,4 +1,3 @@
-using System;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.Analytics;
@@ -34,12 +33,14 @@ public class ServiceTests : GameRun
         Save(s => s.tutorialFinished = true);
         WaitForMenu();
         Buy(Get<Menu>().buyNoAds);
+        PressBack(); // from the options screen the purchase ends on
+        WaitForMenu();
         PlayFromMenu(2);
         Game game = Game.instance;
         hintAdScreen hint = game.hintAdScreenRefrence.GetComponent<hintAdScreen>();
 
         // With no-ads owned (bought in the menu) the hint shows at once.
-        game.ShowHintAdScreen();
+        Press("normalModeHelpButton");
         EngineHost.Step();
         Assert.True(Shown(hint, "hintScreen"));
         Assert.False(Shown(hint, "selectionScreen"));
@@ -48,12 +49,13 @@ public class ServiceTests : GameRun
 
         // Without it the player is asked to watch an ad. A skipped ad unlocks nothing; a second tap
         // while the ad shows asks for no other.
-        game.ShowHintAdScreen();
+        EngineHost.Step();
+        Press("normalModeHelpButton");
         EngineHost.Step();
         Assert.True(Shown(hint, "selectionScreen"));
         StandInAds.nextResult = ShowResult.Skipped;
-        hint.ShowHintScreen();
-        hint.ShowHintScreen();
+        Press("selectionScreen/yesButton");
+        Press("selectionScreen/yesButton");
         Run(0.1f);
         Assert.Equal(1, Count("StandInAds: showing rewardedVideo"));
         Assert.True(Shown(hint, "selectionScreen"));
@@ -62,26 +64,26 @@ public class ServiceTests : GameRun
 
         // A failed ad, and one that isn't ready, show the error screen.
         StandInAds.nextResult = ShowResult.Failed;
-        hint.ShowHintScreen();
+        Press("selectionScreen/yesButton");
         Run(0.1f);
         Assert.True(Shown(hint, "adErrorScreen"));
-        hint.CloseErrorScreen();
+        Press("adErrorScreen/closeButton");
         StandInAds.ready = false;
-        hint.ShowHintScreen();
+        Press("selectionScreen/yesButton");
         Assert.True(Shown(hint, "adErrorScreen"));
-        hint.CloseErrorScreen();
+        Press("adErrorScreen/closeButton");
         Assert.False(Shown(hint, "hintScreen"));
 
         // A finished ad unlocks the hint of the puzzle at hand.
         StandInAds.ready = true;
         StandInAds.nextResult = ShowResult.Finished;
-        hint.ShowHintScreen();
+        Press("selectionScreen/yesButton");
         Run(0.1f);
         Assert.True(Shown(hint, "hintScreen"));
         Assert.True(Game.hintAdsSeen[Game.currentPuzzle]);
 
         // The recording plays on the clone of the cage while the real one is hidden.
-        hint.PlayHint();
+        Press("hintScreen/hintButton");
         Run(0.5f);
         Assert.True(WalkthroughSystem.isPlaying());
         Assert.False(game.cage.activeSelf);
@@ -115,8 +117,9 @@ public class ServiceTests : GameRun
         menu.buyVip();
         Assert.True(RunUntil(() => OnScreen("levelSelectScreen"), 5f));
         Assert.Equal("0.99 USD", Label(menu.bonusButtonOverlays[0]));   // a pack's label shows the price alone
-        menu.buyGems();
-        for (int pack = 2; pack <= 4; pack++) menu.showLevelDialog(pack);
+        menu.levelButtonClick(1000);
+        Press("gemsDialog/buyButton");
+        for (int pack = 2; pack <= 4; pack++) PressPack(pack);
         Run(2f);
         Assert.NotNull(Find("levelSelectScreen"));
         Assert.Null(Find("levelDialog"));
@@ -128,14 +131,14 @@ public class ServiceTests : GameRun
         // the purchase screen shows again.
         PlayFromMenu(2);
         hintAdScreen hint = Game.instance.hintAdScreenRefrence.GetComponent<hintAdScreen>();
-        Game.instance.ShowHintAdScreen();
+        Press("normalModeHelpButton");
         EngineHost.Step();
-        foreach (Action buy in new Action[] { hint.buyNoAds, hint.buyVip })
+        Press("selectionScreen/iapButton");
+        foreach (string buy in new[] { "noAdsButton", "vipButton" })
         {
-            hint.showIAP();
-            buy();
+            Press("iapScreen/" + buy);
             EngineHost.Step();
-            Assert.Equal(buy == hint.buyNoAds, Shown(hint, "iapScreen"));
+            Assert.Equal(buy == "noAdsButton", Shown(hint, "iapScreen"));
             Assert.False(Shown(hint, "spinnerScreen"));
             Assert.True(hint.backButton.activeSelf && hint.optionsButton.activeSelf && Shown(hint, "title"));
             Assert.False(Shown(hint, "hintScreen"));
@@ -161,15 +164,16 @@ public class ServiceTests : GameRun
         for (int pack = 2; pack <= 4; pack++)
         {
             StandInStore.ApproveNextPurchase();
-            menu.showLevelDialog(pack);
+            PressPack(pack);
             Run(0.1f);
             Assert.Equal(1, Saved().bonusUnlocked[pack - 2]);
             Assert.Null(Find("bonusButtonOverlays" + (pack - 2)));
         }
-        menu.showLevelDialog(4);
+        PressPack(4);
         Assert.NotNull(Find("levelDialog"));
+        menu.levelButtonClick(1000);
         StandInStore.ApproveNextPurchase();
-        menu.buyGems();
+        Press("gemsDialog/buyButton");
         Run(0.1f);
         Assert.True(Saved().gemsUnlocked);
         Assert.Equal(75, PlayerSave.getCollectedGemCount());
@@ -189,23 +193,24 @@ public class ServiceTests : GameRun
         PlayerSave.flush();
         PlayFromMenu(11);
         hintAdScreen hint = Game.instance.hintAdScreenRefrence.GetComponent<hintAdScreen>();
-        void BuyInHintScreen(Action buy)
+        void BuyInHintScreen(string buy)
         {
-            Game.instance.ShowHintAdScreen();
             EngineHost.Step();
-            hint.showIAP();
+            Press("normalModeHelpButton");
+            EngineHost.Step();
+            Press("selectionScreen/iapButton");
             StandInStore.ApproveNextPurchase();
-            buy();
+            Press("iapScreen/" + buy);
             EngineHost.Step();
             Assert.True(Shown(hint, "hintScreen"));
             Assert.False(Shown(hint, "spinnerScreen"));
             Assert.True(hint.backButton.activeSelf && hint.optionsButton.activeSelf && Shown(hint, "title"));
             hint.Back();
         }
-        BuyInHintScreen(hint.buyVip);
+        BuyInHintScreen("vipButton");
         Assert.True(Saved().vipUnlocked);
         PlayerSave.current.vipUnlocked = false;
-        BuyInHintScreen(hint.buyNoAds);
+        BuyInHintScreen("noAdsButton");
         Assert.True(Saved().noAdsUnlocked);
         NoErrors();
     }
@@ -233,10 +238,10 @@ public class ServiceTests : GameRun
         // No-ads bought in the level's hint screen: no ad.
         StandInAds.ready = true;
         hintAdScreen hint = Game.instance.hintAdScreenRefrence.GetComponent<hintAdScreen>();
-        Game.instance.ShowHintAdScreen();
+        Press("normalModeHelpButton");
         EngineHost.Step();
-        hint.showIAP();
-        Buy(hint.buyNoAds);
+        Press("selectionScreen/iapButton");
+        Buy(() => Press("iapScreen/noAdsButton"));
         hint.Back();
         LevelBase.finishLevel();
         WaitForLevel(9, 40f);
