@@ -168,11 +168,15 @@ public static class Scenes
         GameObject cage = Cage(n, out GameObject[] items);
         Game game = Add<Game>("Game", ui);
         Back(options.transform, null, game.HideOptionsScreen);
+        GameObject settings = Obj("settingsScreen", ui, false), ar = Obj("arModeScreen", ui);
+        Back(settings.transform, null, game.ShowOptionsScreen);
+        Back(grid.transform.Find("notesButtons"), null, notes.hideNotes);
         Wire(game, "fadeScreenRefrence", Wire(Add<FadeScreen>("fadeScreen", ui), "noteImages", 27),
             "normalModeScreenRefrence", Rect(hud), "normalModeHelpButton", Obj("normalModeHelpButton", hud.transform),
-            "unzoomButton", Rect(Obj("unzoomButton", hud.transform)), "arModeScreenRefrence", Rect(Obj("arModeScreen", ui)),
+            "unzoomButton", Rect(Obj("unzoomButton", hud.transform)), "arModeScreenRefrence", Rect(ar),
+            "arModeHelpButton", Obj("arModeHelpButton", ar.transform),
             "placeCageScreenRefrence", Rect(Wire(Add<PlaceCageScreen>("placeCageScreen", ui))),
-            "optionsScreenRefrence", Rect(options), "settingsScreenRefrence", Rect(Obj("settingsScreen", ui, false)),
+            "optionsScreenRefrence", Rect(options), "settingsScreenRefrence", Rect(settings),
             "notesGridRefrence", Rect(grid), "notesScreenRefrence", notes, "hintAdScreenRefrence", Rect(hint),
             "buyNoAdsScreenRefrence", Rect(Obj("buyNoAdsScreen", ui, false)), "gemTutorialScreenReference", Rect(Obj("gemTutorialScreen", ui, false)),
             "crossPromo", Rect(Obj("crossPromo", ui, false)), "hapticFeedback", Add<Text>("hapticFeedback", Obj("hapticRow", ui).transform),

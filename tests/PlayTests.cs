@@ -184,9 +184,14 @@ public class PlayTests : GameRun
         Press("notesScreen/note");
         Assert.True(RunUntil(() => !notes.gameObject.activeSelf, 2f));
 
-        Game.instance.ShowNotesScreen();
+        Press("normalModeHelpButton");
+        EngineHost.Step();
+        Press("selectionScreenNotesButton");
         Run(0.5f);
         AssertFirstNoteFound(notes);
+        Press("notesButtons/backButton");
+        EngineHost.Step();
+        Assert.True(Find("normalModeHelpButton") != null && !Game.isAnyMenuOpen());
 
         BackToMenu(20f);
         Open("notesScreen");
