@@ -276,6 +276,8 @@ public static class Audio
         //Reuse audio source if clip has one associated
         if (clip.audioSource != null)
         {
+            // A clip-owned source plays one sound at a time, so any earlier entry on it is dropped.
+            sounds.RemoveAll(s => s.source == clip.audioSource);
             sound.source = clip.audioSource;
             sound.source.enabled = true;
             // Clip-owned sources are forced fully 3D, while pooled sources stay 2D.
