@@ -116,7 +116,7 @@ public class Level1 : LevelBase1
         {
             // Both sliders must be past 0.85 of their 0–1 drag range before the locks count as
             // solved.
-            if (slot1.current > 0.85f && slot2.current > 0.85f)
+            if (!locksSolved && slot1.current > 0.85f && slot2.current > 0.85f)
             {
                 leftLock.usable = false;
                 rightLock.usable = false;
