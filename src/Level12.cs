@@ -198,17 +198,17 @@ public class Level12 : LevelBase12
 		{
 			SmallDialSphere.current = smallDial.current;
 			// Solved when the dial rests at 0.5 within 0.01. The focused check makes sure a drag
-			// passing through 0.5 does not count. This runs on every Update, so the unlocks below
-			// are repeated each frame but set the same values.
-			if (!smallDial.focused && closeEnough(smallDial.current, 0.5f, 0.01f)) //once solved...
+			// passing through 0.5 does not count. The unlocks below run only once, guarded by
+			// smallColorSphereSolved.
+			if (!smallColorSphereSolved && !smallDial.focused && closeEnough(smallDial.current, 0.5f, 0.01f)) //once solved...
 			{
 				LevelBase.playAnimation(empPuzzleBoxSmall); 
 				smallDial.usable = false;
 
 				smallPowerRotator1.usable = true;
 				smallPowerRotator2.usable = true;
-				LevelBase12.smallButtonLeft.usable = true;
-				LevelBase12.smallButtonRight.usable = true;
+				LevelBase12.smallButtonLeft.usable = smallPowerRotatorSolved;
+				LevelBase12.smallButtonRight.usable = smallPowerRotatorSolved;
 
 				smallColorSphereSolved = true;
 			}
