@@ -76,7 +76,7 @@ public class Level13 : LevelBase13 {
         LevelBase.rotatorPuzzleInit(cubeRotList, new float[] { 0.5f, 0.5f, 0.875f, 0.875f, 0.75f, 0.25f, 0.625f, 0.75f}, 8);
         LevelBase.rotatorPuzzleInit(cubeRotBackList, new float[] { 0.5f, 0.625f, 0.875f, 0.25f}, 8);
 
-        LevelBase.hotspotRepeatUniform(triangleRot4, 7, 1);
+        LevelBase.hotspotRepeatUniform(triangleRot4, 8, 1);
         triangleRot4.visible = false;
         triangleRot4.current = 0.5f;
         //repeat rotator
