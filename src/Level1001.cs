@@ -822,6 +822,7 @@ public class Level1001 : LevelBase1001
 				movement = Vector3.zero;
 				iPoint = iClosest;
 				iSnap = iClosest;
+				iLine = -1;
 			}
 			// Frame-rate-independent decay. At 60 fps each frame keeps exp(-0.333) ≈ 0.72 of the
 			// push, so one press moves about 0.005 / (1 - 0.72) ≈ 0.018 units in total, or a
@@ -946,6 +947,7 @@ public class Level1001 : LevelBase1001
 				{
 					iPoint2 = iClosest2;
 					iSnap2 = iClosest2;
+					iLine2 = -1;
 				}
 				else
 				{

@@ -388,6 +388,7 @@ public class Level16 : LevelBase16 {
             	moverHint3_1.gameObject.transform.position = Vector3.MoveTowards(moverHint3_1.gameObject.transform.position,target1,Time.deltaTime*0.15f);
             	if (closeEnough((moverHint3_1.gameObject.transform.position - target1).magnitude,0f,0.001f)) {
             		iMover1Point = iMover1Closest;
+            		iMover1Line = -1;
             	}
             }
             if (!moverHint3_2.focused) {
@@ -395,6 +396,7 @@ public class Level16 : LevelBase16 {
             	moverHint3_2.gameObject.transform.position = Vector3.MoveTowards(moverHint3_2.gameObject.transform.position,target2,Time.deltaTime*0.15f);
             	if (closeEnough((moverHint3_2.gameObject.transform.position - target2).magnitude,0f,0.001f)) {
             		iMover2Point = iMover2Closest;
+            		iMover2Line = -1;
             	}
             }
             // Solved when the sliders sit at the two end points 0 and 8 of the track.
