@@ -131,6 +131,7 @@ public class Level21 : LevelBase21
 		
 		
 		squarePickup.usable = FALSE;
+		pinPickup.usable = FALSE;
 		
 		setVisible( gem2, FALSE );
 		setVisible( gem1Zoom2, FALSE );
