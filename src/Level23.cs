@@ -477,7 +477,8 @@ public class Level23 : LevelBase23
         }
         //open door for gem_3
         dragLinear(gem3Lever, -1f);
-        gem3Door.current = gem3Lever.current;
+        if (!isPlaying(gem3Door))
+            gem3Door.current = gem3Lever.current;
         if (animateToEnd(gem3Lever, 0.5f))
         {
             gem3.usable = true;
