@@ -125,6 +125,8 @@ public class Level3 : LevelBase3
                     playAnimation(doorFrontTop, 0);
                     playAnimation(doorFrontBottom, 0);
                     mainDoorRotator.usable = false;
+                    mainDoorItemRotator.usable = false;
+                    mainDoorItemRotator.focused = false;
                     doorRotatorRotated = true;
                 }
             }
@@ -327,7 +329,7 @@ public class Level3 : LevelBase3
             // slot is removed before the bottom test runs, and only one slot takes each item.
             if ((selectedItem == itemTriangle1) || (selectedItem == itemTriangle2))
             {
-                if (topTriangle.hit)
+                if (topTriangle.hit && !topTriangleHolder.visible)
                 {
                     setVisible(topTriangleHolder);
                     playAnimation(topTriangleHolder, 0, 1);
@@ -336,7 +338,7 @@ public class Level3 : LevelBase3
             }
             if ((selectedItem == itemTriangle1) || (selectedItem == itemTriangle2))
             {
-                if (bottomTriangle.hit)
+                if (bottomTriangle.hit && !bottomTriangleHolder.visible)
                 {
                     setVisible(bottomTriangleHolder);
                     playAnimation(bottomTriangleHolder, 0, 1);

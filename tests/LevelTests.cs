@@ -95,6 +95,27 @@ public class LevelTests : GameRun
         Assert.Equal(-1, Game.gameToMenu.packFinishDialog);
     }
 
+    // Level 3's two triangles go one in each slot of the star box, whose doors then open; one
+    // dropped on a filled slot stays in the bar. (The cupboard and the levers' door free them;
+    // here they are let free.)
+    [Fact]
+    public void Level3sTrianglesFillBothSlotsAndOpenTheStarDoors()
+    {
+        StartLevel(s => s.tutorialFinished = true, 3, 3);
+        LevelBase3.trianglePiece1.usable = LevelBase3.trianglePiece2.usable = true;
+        TapOn(LevelBase3.trianglePiece1);
+        TapOn(LevelBase3.trianglePiece2);
+        Zoom(LevelBase3.starZoom);
+        // The bar's blank slots overlap: the first drop takes either triangle.
+        DropOn(LevelBase3.itemTriangle1, LevelBase3.topTriangle);
+        Element other = LevelBase.inventory[0];
+        DropOn(other, LevelBase3.topTriangle);
+        Assert.Same(other, LevelBase.inventory[0]);
+        DropOn(other, LevelBase3.bottomTriangle);
+        Assert.True(RunUntil(() => LevelBase3.doorStar1.current == 1f, 5f));
+        NoErrors();
+    }
+
     [Fact]
     public void Level16IsPlayedToItsEndAndTheEagleFlies()
     {
