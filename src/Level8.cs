@@ -34,7 +34,7 @@ public class Level8 : LevelBase8
 		LevelBase.initNote(note);
 		LevelBase.cageBaseRotationInit(baseRotation, CageRotationBase);
 
-		// These flags are reset per load, but didSecret, butterflySpeed and butterflySliderSolved
+		// These flags are reset per load, but didSecret and butterflySpeed
 		// are not reset here.
 		button1Pushed = false;
 		button2Pushed = false;
@@ -46,6 +46,7 @@ public class Level8 : LevelBase8
 		pipes3Connected = false;
 		rotatorPuzzleFinished = false;
 		rotatorPuzzleHardFinished = false;
+		butterflySliderSolved = false;
 
 		LevelBase.registerZoomArea(memoryZoom, camMemory);
 		LevelBase.registerZoomArea(memoryUpZoom, camMemoryUp);

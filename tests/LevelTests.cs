@@ -116,6 +116,22 @@ public class LevelTests : GameRun
         NoErrors();
     }
 
+    // Level 8's butterfly, tapped round until its slider reaches the end, frees the cage lock in a
+    // second play of the level as in the first.
+    [Fact]
+    public void Level8sButterflyFreesTheCageLockInEveryPlay()
+    {
+        StartLevel(s => s.tutorialFinished = true, 8, 8);
+        for (int play = 1; play <= 2; play++)
+        {
+            Assert.False(LevelBase8.KeyLock.usable);
+            for (int i = 0; i < 20 && !LevelBase8.KeyLock.usable; i++) TapOn(LevelBase8.sliderMech);
+            Assert.True(RunUntil(() => LevelBase8.KeyLock.usable, 10f));
+            if (play == 1) { BackToMenu(); PickLevel(8); WaitForLevel(8, 20f); }
+        }
+        NoErrors();
+    }
+
     [Fact]
     public void Level16IsPlayedToItsEndAndTheEagleFlies()
     {
