@@ -12,7 +12,7 @@ public class Level9 : LevelBase9 {
     static int hooksOpened;
     static bool extendHookReturningFromTop;
     /// <summary>
-    /// Not reset in init, so a solved door state can carry over into a later play of this level.
+    /// Set once both wooden doors are solved; reset in init before each play of this level.
     /// </summary>
     static bool doorSlidersSolved;
 
@@ -34,6 +34,7 @@ public class Level9 : LevelBase9 {
         // 0.
         hooksOpened = 0;
         extendHookReturningFromTop = false;
+        doorSlidersSolved = false;
 
         LevelBase.registerZoomArea(LevelBase9.cupboardZoom, LevelBase9.camCupboard);
         LevelBase.registerZoomArea(LevelBase9.hookZoom, LevelBase9.camHook);
