@@ -28,8 +28,8 @@ namespace Puzzles {
             this.currentX = startX;
             this.currentY = startY;
 
-            width = arrows.GetLength(0);
-            height = arrows.GetLength(1);
+            width = arrows.GetLength(1);
+            height = arrows.GetLength(0);
 
             arrowVelocities = new Vector3[height, width];
         }
@@ -75,7 +75,7 @@ namespace Puzzles {
                     for (int y = 0; y < height; y++) {
                         int deltaX = x - currentX;
                         int deltaY = y - currentY;
-                        deltaX = Mathf.RoundToInt(Mathf.Repeat(deltaX + height / 2f, height) - height / 2f);
+                        deltaX = Mathf.RoundToInt(Mathf.Repeat(deltaX + width / 2f, width) - width / 2f);
                         deltaY = Mathf.RoundToInt(Mathf.Repeat(deltaY + height / 2f, height) - height / 2f);
                         deltaX = Mathf.Clamp(deltaX, -1, 1);
                         deltaY = Mathf.Clamp(deltaY, -1, 1);
