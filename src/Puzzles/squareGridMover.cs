@@ -40,8 +40,8 @@ namespace Puzzles {
             this.moverY = startY;
             this.moveSpeed = moveSpeed;
             this.buttonSpeedMulti = buttonSpeedMulti;
-            this.width = places.GetLength(0);
-            this.height = places.GetLength(1);
+            this.width = places.GetLength(1);
+            this.height = places.GetLength(0);
 
             solved = false;
             enabled = false;
@@ -106,7 +106,7 @@ namespace Puzzles {
             if(mover.gameObject.transform.position == places[moverY, moverX].gameObject.transform.position) {
                 solved = true;
                 for(int x = 0; x < width; x++) {
-                    for(int y = 0; y < width; y++) {
+                    for(int y = 0; y < height; y++) {
                         if(!walls[y,x] && !LevelBase.isAtEnd(elements[y, x])) {
                             if(x!=moverX || y != moverY) {
                                 solved = false;
@@ -117,7 +117,7 @@ namespace Puzzles {
                 }
                 if (solved) {
                     for (int x = 0; x < width; x++) {
-                        for (int y = 0; y < width; y++) {
+                        for (int y = 0; y < height; y++) {
                             if (walls[y, x]) {
                                 int at = Mathf.Abs(moverX - x);
                                 int ay = Mathf.Abs(moverY - y);
