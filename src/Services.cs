@@ -298,8 +298,16 @@ public static class Services
 					// Splits into at most three parts. The link is the second line, starting from
 					// its first "http".
 					string[] linksLines = linksText.Split(new []{"\n"[0]}, 3);
-					promo.link = linksLines[1].Substring(linksLines[1].IndexOf("http"));
-					promo.valid = promo.img != null;
+					int linkStart = linksLines.Length > 1 ? linksLines[1].IndexOf("http") : -1;
+					if (linkStart >= 0)
+					{
+						promo.link = linksLines[1].Substring(linkStart);
+						promo.valid = promo.img != null;
+					}
+					else
+					{
+						Services.log("Promo links error: no link found");
+					}
 				}
 				else
 				{
