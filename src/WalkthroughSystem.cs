@@ -509,9 +509,10 @@ public class WalkthroughSystem
             bf.SurrogateSelector = surrogateForVectorsQuaternions();
             recordingCompressed = (RecordingCompressed)bf.Deserialize (stream);
         }
-        catch
+        catch (Exception e)
         {
-            Debug.Log("Error loading hint!");
+            recordingCompressed = null;
+            Debug.LogError("Error loading hint! " + e);
         }
     }
 
@@ -529,6 +530,11 @@ public class WalkthroughSystem
     static Signal signal = Signal.None;
     public static void play()
     {
+        if (recordingCompressed == null)
+        {
+            Debug.LogError("No hint loaded, cannot play walkthrough.");
+            return;
+        }
         signal = Signal.Play;
         // The real level is hidden and the clone shown, so replay never moves the player's
         // objects.
