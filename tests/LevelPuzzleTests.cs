@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// One puzzle of each level written for issue 5, solved with touches after the level starts from
+// One puzzle of each of some levels, solved with touches after the level starts from
 // the menu. The save (written by the game's own save code) has the tutorial finished; the level's
 // pack is bought in the menu.
 public class LevelPuzzleTests : GameRun

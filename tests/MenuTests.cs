@@ -37,7 +37,7 @@ public class MenuTests : GameRun
     static Transform Haptic() => Find("Canvas").transform.Find("hapticRow/hapticFeedback");
     static string HapticText() => Haptic().GetComponent<Text>().text;
 
-    // J1, J2, J8: the start screen, each menu screen faded to by index, the notes browser paged by
+    // The start screen, each menu screen faded to by index, the notes browser paged by
     // swipes, the cross-promotion link.
     [Fact]
     public void MenuScreensFadeInTurnAndTheNotesBrowserPages()
@@ -72,7 +72,7 @@ public class MenuTests : GameRun
         NoErrors();
     }
 
-    // J3, §4: packs 3-5 locked (the purchase a pick starts is answered unpaid), the epilogue behind
+    // Packs 3-5 locked (the purchase a pick starts is answered unpaid), the epilogue behind
     // 75 gems (the gems dialog, its purchase unpaid), the tutorial before any pick.
     [Fact]
     public void PicksPassTheLocksTheGemsDialogAndTheTutorial()
@@ -110,7 +110,7 @@ public class MenuTests : GameRun
         NoErrors();
     }
 
-    // J15: finishing saves the level; the fade loads the next one through Ads (after the tutorial
+    // Finishing saves the level; the fade loads the next one through Ads (after the tutorial
     // the level picked first); past a pack's end the next pack is locked and the menu shows the
     // pack's dialog.
     [Fact]
@@ -145,7 +145,7 @@ public class MenuTests : GameRun
         NoErrors();
     }
 
-    // J15: the game's last level and the epilogue end in their menu dialogs; BackToMainMenu returns
+    // The game's last level and the epilogue end in their menu dialogs; BackToMainMenu returns
     // to the start screen. VIP is bought (the test approves the purchase): pack 5 and the epilogue
     // open.
     [Fact]
@@ -183,7 +183,7 @@ public class MenuTests : GameRun
         NoErrors();
     }
 
-    // J10: music, sound, quality and haptics from the menu's options and the game's; each saved.
+    // Music, sound, quality and haptics from the menu's options and the game's; each saved.
     [Fact]
     public void OptionsInTheMenuAndTheGameAreAppliedAndSaved()
     {
@@ -219,7 +219,7 @@ public class MenuTests : GameRun
         NoErrors();
     }
 
-    // J11: a second start reads what the first saved: levels, gems, notes, settings.
+    // A second start reads what the first saved: levels, gems, notes, settings.
     [Fact]
     public void ASecondStartReadsWhatTheFirstSaved()
     {
@@ -262,7 +262,7 @@ public class MenuTests : GameRun
         NoErrors();
     }
 
-    // J11, §3.1: a save of an older version is read as it is; a newer one is read after a logged
+    // A save of an older version is read as it is; a newer one is read after a logged
     // mismatch.
     [Fact]
     public void SavesOfAnotherVersionAreRead()
@@ -310,7 +310,7 @@ public class MenuTests : GameRun
         NoErrors();
     }
 
-    // J21: the tree scene from the menu plays a game track; its back button returns to the menu.
+    // The tree scene from the menu plays a game track; its back button returns to the menu.
     [Fact]
     public void TheTreeSceneOpensFromTheMenuAndGoesBack()
     {

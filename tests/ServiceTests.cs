@@ -6,7 +6,7 @@ using UnityEngine.Purchasing;
 using UnityEngine.UI;
 using Xunit;
 
-// Hints, purchases, ads and the game services (issue 9), through the scene list from the start.
+// Hints, purchases, ads and the game services, through the scene list from the start.
 public class ServiceTests : GameRun
 {
     public ServiceTests()
