@@ -797,7 +797,7 @@ public class Game : MonoBehaviour {
         {
             RenderSettings.fog = false;
 
-            CyneLor.Init(sceneCamera.GetComponent<UnityARVideo>(), arReflectionProbe);
+            ARManager.Init(sceneCamera.GetComponent<UnityARVideo>(), arReflectionProbe);
 
             cagePlaceMarker = Instantiate(cagePlaceMarkerPrefab);
             cageStandTop = Instantiate(cageStandTopPrefab);
@@ -850,8 +850,8 @@ public class Game : MonoBehaviour {
         else {
             RenderSettings.fog = true;
 
-            if (CyneLor.IsSupported())
-                CyneLor.Stop();
+            if (ARManager.IsSupported())
+                ARManager.Stop();
 
             if (cagePlaceMarker != null)
                 Destroy(cagePlaceMarker);
@@ -1026,7 +1026,7 @@ public class Game : MonoBehaviour {
     {
         if(PlayerSave.current.gameMode == GameMode.AR)
         {
-            CyneLor.RemoveAnchor();
+            ARManager.RemoveAnchor();
             instance.placeCageScreenRefrence.gameObject.SetActive(true);
             currentSetupState = SetupState.LookingForLocation;
             cage.SetActive(false);
@@ -1115,7 +1115,7 @@ public class Game : MonoBehaviour {
             arReflectionProbe.gameObject.SetActive(false);
         }
 
-        if (PlayerSave.current.gameMode == GameMode.AR && CyneLor.IsCameraReady() == false)
+        if (PlayerSave.current.gameMode == GameMode.AR && ARManager.IsCameraReady() == false)
         {
             instance.fadeScreenRefrence.fadingPaused = true;
         }
@@ -1162,13 +1162,13 @@ public class Game : MonoBehaviour {
         }
         
         if(PlayerSave.current.gameMode == GameMode.AR) {
-            CyneLor.UpdateCamera(sceneCamera);
+            ARManager.UpdateCamera(sceneCamera);
             
             // Cage management    
             if (currentSetupState == SetupState.LookingForLocation)
             {
                 // Make a raycast here to see if we can already show it
-                bool canShow = CyneLor.TestRaycastScreenSpace(new Vector2(Screen.width / 2f, Screen.height / 2f));
+                bool canShow = ARManager.TestRaycastScreenSpace(new Vector2(Screen.width / 2f, Screen.height / 2f));
                 if (canShow)
                 {
                     cage.SetActive(false);
@@ -1191,7 +1191,7 @@ public class Game : MonoBehaviour {
                 // was.
                 Vector3 pos = cagePlaceMarker.transform.position;
                 Quaternion rot = cagePlaceMarker.transform.rotation;
-                bool canShow = CyneLor.RaycastScreenSpace(new Vector2(Screen.width / 2f, Screen.height / 2f), ref pos, ref rot);
+                bool canShow = ARManager.RaycastScreenSpace(new Vector2(Screen.width / 2f, Screen.height / 2f), ref pos, ref rot);
                 if (canShow)
                 {
                     cagePlaceMarker.transform.position = pos;
@@ -1319,7 +1319,7 @@ public class Game : MonoBehaviour {
                     cageStandMid.transform.localScale = cageArScale * new Vector3(1, 1, normalizedHeight);
                     cageStandBot.transform.localScale = cageArScale * (Mathf.Clamp01(5 * normalizedHeight) * Vector3.one);
 
-                    CyneLor.SetObjectAsAnchor(cage);
+                    ARManager.SetObjectAsAnchor(cage);
                     // Stored so that the next scene can rebuild the floor position under the cage.
                     cageHeightLastScene = normalizedHeight;
                     
@@ -1449,7 +1449,7 @@ public class Game : MonoBehaviour {
         if(PlayerSave.current.gameMode == GameMode.AR) {
             refreshAR();
         }
-        CyneLor.Stop();
+        ARManager.Stop();
         currentSetupState = SetupState.LookingForLocation;
         gameToMenu = gameToMenuStartScreen();
         fadeScreenRefrence.fadeToBlack(FadeTo.SelectLevels);

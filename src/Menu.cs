@@ -337,7 +337,7 @@ public class Menu : MonoBehaviour
         Audio.stopAllSounds();
         Audio.playSound(Audio.lib.soundtrackMenu, true, false, MixerGroup.SOUNDTRACK);
 
-        if (CyneLor.IsSupported())
+        if (ARManager.IsSupported())
         {
             if (PlayerSave.current.gameMode == GameMode.None)
             {
@@ -525,7 +525,7 @@ public class Menu : MonoBehaviour
 			Debug.Log ("Quitting");
 		}
 
-        if (startScreen.activeSelf && CyneLor.IsSupported())
+        if (startScreen.activeSelf && ARManager.IsSupported())
         {
             GameMode mode = GameMode.None;
 
@@ -648,7 +648,7 @@ public class Menu : MonoBehaviour
         SoundIcon.text = Audio.sfxsOn ? "\uF028" : "\uF026";
         MusicIcon.text = Audio.soundtrackOn ? "\uF028" : "\uF026";
 
-        bool arModeSupported = CyneLor.IsSupported();
+        bool arModeSupported = ARManager.IsSupported();
         arModeOff.SetActive(arModeSupported && PlayerSave.current.gameMode != GameMode.AR);
         arModeOn.SetActive(arModeSupported && PlayerSave.current.gameMode == GameMode.AR);
 

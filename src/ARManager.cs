@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.XR.iOS;
 
-public class CyneLor {
+public class ARManager {
 
     public struct LightData {
         public Vector3 direction;
