@@ -256,7 +256,7 @@ public class Level1001 : LevelBase1001
 			{
 				LevelBase1001.p1Zoom.usable = false;
 				LevelBase1001.p2Zoom.usable = false;
-				timeCount += global::UnityEngine.Time.deltaTime;
+				timeCount += Time.deltaTime;
 			}
 			else if (timeCount >= 2f)
 			{
@@ -511,7 +511,7 @@ public class Level1001 : LevelBase1001
 		{
 			if (waitTime && timeElapsed < 2f)
 			{
-				timeElapsed += global::UnityEngine.Time.deltaTime;
+				timeElapsed += Time.deltaTime;
 			}
 			else if (timeElapsed >= 2f)
 			{
@@ -651,7 +651,7 @@ public class Level1001 : LevelBase1001
 				// adds half of that frame's deltaTime, capped at 1.
 				if (LevelBase1001.leverB2.current == 1f)
 				{
-					strenght += global::UnityEngine.Time.deltaTime * 0.5f;
+					strenght += Time.deltaTime * 0.5f;
 					if (strenght >= 1f)
 					{
 						strenght = 1f;
@@ -703,9 +703,9 @@ public class Level1001 : LevelBase1001
 				// reached 1. For example, 0.6 empties in 0.15 s. Once full, the charge is kept.
 				if (strenght < 1f)
 				{
-					LevelBase1001.leverB2.current -= global::UnityEngine.Time.deltaTime * 4f;
-					LevelBase1001.leverB2.current = global::UnityEngine.Mathf.Clamp01(LevelBase1001.leverB2.current);
-					strenght -= global::UnityEngine.Time.deltaTime * 4f;
+					LevelBase1001.leverB2.current -= Time.deltaTime * 4f;
+					LevelBase1001.leverB2.current = Mathf.Clamp01(LevelBase1001.leverB2.current);
+					strenght -= Time.deltaTime * 4f;
 				}
 				if (strenght < 0f)
 				{
@@ -813,7 +813,7 @@ public class Level1001 : LevelBase1001
 				// second, or 0.01 in AR mode. This is how a marker stopped mid-segment returns to
 				// a point.
 				Vector3 snapPosition = empties[iSnap].gameObject.transform.position;
-				LevelBase1001.p1Mover.gameObject.transform.position = global::UnityEngine.Vector3.MoveTowards(LevelBase1001.p1Mover.gameObject.transform.position, snapPosition, global::UnityEngine.Time.deltaTime * 0.04f * ((PlayerSave.current.gameMode != GameMode.AR) ? 1f : 0.25f));
+				LevelBase1001.p1Mover.gameObject.transform.position = Vector3.MoveTowards(LevelBase1001.p1Mover.gameObject.transform.position, snapPosition, Time.deltaTime * 0.04f * ((PlayerSave.current.gameMode != GameMode.AR) ? 1f : 0.25f));
 			}
 			// Within 0.001 of the nearest point, the marker stops and that point becomes its
 			// current and snap point.
@@ -827,7 +827,7 @@ public class Level1001 : LevelBase1001
 			// Frame-rate-independent decay. At 60 fps each frame keeps exp(-0.333) ≈ 0.72 of the
 			// push, so one press moves about 0.005 / (1 - 0.72) ≈ 0.018 units in total, or a
 			// quarter of that in AR.
-			movement *= global::UnityEngine.Mathf.Exp(-20f * global::UnityEngine.Time.deltaTime);
+			movement *= Mathf.Exp(-20f * Time.deltaTime);
 			if (LevelBase.closeEnough((LevelBase1001.p1Mover.gameObject.transform.position - LevelBase1001.empP1_3.gameObject.transform.position).magnitude, 0f, 0.001f) && !clickerSliderSolved)
 			{
 				Game.switchZoomCamera(LevelBase1001.camAction2);
@@ -952,11 +952,11 @@ public class Level1001 : LevelBase1001
 				else
 				{
 					Vector3 snapPosition = empties2[iSnap2].gameObject.transform.position;
-					LevelBase1001.p2Mover.gameObject.transform.position = global::UnityEngine.Vector3.MoveTowards(LevelBase1001.p2Mover.gameObject.transform.position, snapPosition, global::UnityEngine.Time.deltaTime * 0.04f * ((PlayerSave.current.gameMode != GameMode.AR) ? 1f : 0.25f));
+					LevelBase1001.p2Mover.gameObject.transform.position = Vector3.MoveTowards(LevelBase1001.p2Mover.gameObject.transform.position, snapPosition, Time.deltaTime * 0.04f * ((PlayerSave.current.gameMode != GameMode.AR) ? 1f : 0.25f));
 					Game.syncToDraggedSoundElements(LevelBase1001.p2Mover, LevelBase1001.p2Mover.gameObject.transform.position);
 				}
 			}
-			movement2 *= global::UnityEngine.Mathf.Exp(-20f * global::UnityEngine.Time.deltaTime);
+			movement2 *= Mathf.Exp(-20f * Time.deltaTime);
 			// Reaching the last point, empP2_6, solves slider 2 once. This plays the lower holder
 			// and egg animations and starts the two-second camera hold.
 			if (LevelBase.closeEnough((LevelBase1001.p2Mover.gameObject.transform.position - LevelBase1001.empP2_6.gameObject.transform.position).magnitude, 0f, 0.001f) && !boxClickerSliderSolved)
@@ -1175,11 +1175,11 @@ public class Level1001 : LevelBase1001
 			float alignment = Vector3.Dot(moveDirection.normalized, lineVector.normalized);
 			if (alignment > 0f)
 			{
-				slider.gameObject.transform.position = global::UnityEngine.Vector3.MoveTowards(slider.gameObject.transform.position, grid[pointA].gameObject.transform.position, step * global::UnityEngine.Mathf.Abs(alignment));
+				slider.gameObject.transform.position = Vector3.MoveTowards(slider.gameObject.transform.position, grid[pointA].gameObject.transform.position, step * Mathf.Abs(alignment));
 			}
 			if (alignment < 0f)
 			{
-				slider.gameObject.transform.position = global::UnityEngine.Vector3.MoveTowards(slider.gameObject.transform.position, grid[pointB].gameObject.transform.position, step * global::UnityEngine.Mathf.Abs(alignment));
+				slider.gameObject.transform.position = Vector3.MoveTowards(slider.gameObject.transform.position, grid[pointB].gameObject.transform.position, step * Mathf.Abs(alignment));
 			}
 			float distanceA = (slider.gameObject.transform.position - grid[pointA].gameObject.transform.position).magnitude;
 			float distanceB = (slider.gameObject.transform.position - grid[pointB].gameObject.transform.position).magnitude;
