@@ -262,7 +262,7 @@ public class Level1 : LevelBase1
             topBallPlaced = true;
         }
 
-		if (type == InteractionEvent.Animation && LevelBase.animationEnded == BallKeySolved)
+		if (type == InteractionEvent.Animation && LevelBase.animationEnded == BallKeySolved && BallKeySolved.animationClip == 0)
         {
             // Switches the ball to its rotation clip once placement ends, and only then allows
             // dragging it.
