@@ -169,6 +169,7 @@ public class Level5 : LevelBase5
                 foreach (Element e in combLockList)
                 {
                     e.usable = false;
+                    e.focused = false;
                 }
 
                 batteryCombinationPlace.usable = true;
