@@ -214,14 +214,6 @@ public class Level6 : LevelBase6
 				Level6.gearBoxRotated = true;
 			}
 		}
-        
-		if(type == InteractionEvent.Up)
-		{
-			if(LevelBase6.gearBoxGear.hit)
-			{
-				LevelBase.takeItem(LevelBase6.gearBoxGear, LevelBase6.itemGear2);
-			}
-		}
 	}
 
 	private static LockState getLockState(Element alock)
@@ -340,7 +332,7 @@ public class Level6 : LevelBase6
 			bool isAn = LevelBase6.handlePlacedKeyBox.animationState == AnimationState.Playing;
 			if(!isAn)
 			{
-				if(LevelBase6.gearPlaceTop.hit)
+				if(LevelBase6.gearPlaceTop.hit && !LevelBase6.gearPlacedKeyBox.visible)
 				{
 					if(LevelBase.selectedItem == LevelBase6.itemGear1 || LevelBase.selectedItem == LevelBase6.itemGear2)
 					{
@@ -352,7 +344,7 @@ public class Level6 : LevelBase6
 					}
 				}
 
-				if(LevelBase6.gearPlaceBottom.hit)
+				if(LevelBase6.gearPlaceBottom.hit && !LevelBase6.gearStatic1KeyBox.visible)
 				{
 					if (LevelBase.selectedItem == LevelBase6.itemGear1 || LevelBase.selectedItem == LevelBase6.itemGear2)
 					{
@@ -423,7 +415,7 @@ public class Level6 : LevelBase6
 		if(type == InteractionEvent.Up)
 		{
 			bool isAn = LevelBase6.handleStaticHandleBox.animationState == AnimationState.Playing;
-			if(!isAn && LevelBase6.gearLeft.hit)
+			if(!isAn && LevelBase6.gearLeft.hit && !LevelBase6.gearPlacedHandleBox.visible)
 			{
 				if(LevelBase.selectedItem == LevelBase6.itemGear1 || 
 					LevelBase.selectedItem == LevelBase6.itemGear2)
@@ -453,7 +445,7 @@ public class Level6 : LevelBase6
 
 				if(type == InteractionEvent.DragEnd)
 				{
-					LevelBase6.handleDoorPlaced.usable = false;
+					LevelBase6.handle2.usable = false;
 
 					// All three parts are needed: both main gears and the rubber. The order of the
 					// Update chain below shows how far the motion carries when only some are
