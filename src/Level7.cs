@@ -194,8 +194,8 @@ public class Level7 : LevelBase7
             }
 
             // The three dials are each checked against hotspot 3 of 6 every frame after the shell
-            // opens.
-            if (lockShellOpened) {
+            // opens, until they are solved.
+            if (lockShellOpened && !lockRotatorsCorrect) {
                 bool solution = true;
                 for (int i = 0; i < LevelBase7.LockRotatorList.Length; ++i) {
                     if (LevelBase7.LockRotatorList[i].commitedHotspot != lockRotatorCorrectHotspots[i]) solution = false;
