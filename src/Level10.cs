@@ -147,7 +147,7 @@ public class Level10 : LevelBase10
 		{
 			for (int i = 0; i < LevelBase10.buttonLockList.Length; i++)
 			{
-				if (LevelBase10.buttonLockList[i].focused)
+				if (LevelBase10.keyButtonLockList[i].focused)
 				{
 					LevelBase.playAnimation(LevelBase10.keyButtonLockList[i], 0, 1f, 0f, 0f, null, 1, true, true, -1);
 					LevelBase10.keyButtonLockList[i].usable = false;
