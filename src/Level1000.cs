@@ -174,7 +174,7 @@ public class Level1000 : LevelBase1000
 				LevelBase.dragRelative(sliderSmall, -6f * LevelBase.changeRelative.x, type);
 
 				// Fade Out
-				if (type == InteractionEvent.DragEnd && sliderSmall.current <= slideThreshold)
+				if (type == InteractionEvent.DragEnd && sliderSmall.current <= slideThreshold && sliderSmall.current > 0f)
 				{
 					sliderSmall.usable = false;
                     LevelBase.playAnimation(sliderSmall, 0, -animSpeed, 0, 0, null, 1, false, false);
