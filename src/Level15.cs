@@ -396,7 +396,7 @@ public class Level15 : LevelBase15
                 }
                 // Reaching clip 3 solves the puzzle. Handle and rotators are locked and the key
                 // cover opens.
-                if (autoSnakeMover.animationClip == 3)
+                if (!rotatorSnakeSolved && autoSnakeMover.animationClip == 3)
                 {
                     handleSnake.usable = false;
                     foreach (Element rotatorSnake in rotateSnakeList)
