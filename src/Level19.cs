@@ -807,7 +807,7 @@ public class Level19 : LevelBase19
 				p2Token.gameObject.transform.position = Vector3.MoveTowards(p2Token.gameObject.transform.position,empP2SList[sliderP2Point].gameObject.transform.position,Time.deltaTime*sliderPuzzleSnapSpeed);
 
 				//level cleared if token is at 2
-				if(sliderP2Point == 2 && p2Token.gameObject.transform.position == empP2SList[sliderP2Point].gameObject.transform.position)
+				if(!puzzle2Solved && sliderP2Point == 2 && p2Token.gameObject.transform.position == empP2SList[sliderP2Point].gameObject.transform.position)
 				{
 					puzzle2Solved = true;
 					//play animations p2Board
@@ -927,7 +927,7 @@ public class Level19 : LevelBase19
 					&&  p3Token2.gameObject.transform.position == empP3SList[sliderP3Point2].gameObject.transform.position)
 				{
 					// Solved when the two tokens hold points 1 and 2 in either order.
-					if((sliderP3Point1 == 1 && sliderP3Point2 == 2) || (sliderP3Point1 == 2 && sliderP3Point2 == 1))
+					if(!puzzle3Solved && ((sliderP3Point1 == 1 && sliderP3Point2 == 2) || (sliderP3Point1 == 2 && sliderP3Point2 == 1)))
 					{
 						puzzle3Solved = true;
 						//play animations p3Board
@@ -1044,7 +1044,7 @@ public class Level19 : LevelBase19
 					&&  p4Token2.gameObject.transform.position == empP4SList[sliderP4Point2].gameObject.transform.position)
 				{
 					// Solved when the two tokens hold points 4 and 10 in either order.
-					if((sliderP4Point1 == 4 && sliderP4Point2 == 10) || (sliderP4Point1 == 10 && sliderP4Point2 == 4))
+					if(!puzzle4Solved && ((sliderP4Point1 == 4 && sliderP4Point2 == 10) || (sliderP4Point1 == 10 && sliderP4Point2 == 4)))
 					{
 						puzzle4Solved = true;
 						//play animations p4Board
