@@ -131,6 +131,7 @@ public class Level21 : LevelBase21
 		
 		
 		squarePickup.usable = FALSE;
+		buttonsLever.usable = FALSE;
 		pinPickup.usable = FALSE;
 		
 		setVisible( gem2, FALSE );
