@@ -100,6 +100,7 @@ public class Level23 : LevelBase23
 		tri1Rotator.usable = false;
 		tri2rotator.usable = false;
 		tri3rotator.usable = false;
+		leverPianoStart.usable = false;
 		setVisible(tri1Placed, false, false);
 		setVisible(tri2Placed, false, false);
 		setVisible(tri3Placed, false, false);
