@@ -193,6 +193,8 @@ public class Level25 : LevelBase25
 		LevelBase25.pickupItem1.usable = false;
 		LevelBase25.pickupItem2.usable = false;
 		LevelBase25.patchPickup.usable = false;
+		LevelBase25.hiddenSliders_1.usable = false;
+		LevelBase25.hiddenSliders_2.usable = false;
 		LevelBase.setVisible(LevelBase25.empFire2, false, false);
 		LevelBase25.Key.usable = false;
 		LevelBase.setVisible(LevelBase25.patchPlaced, false, false);
