@@ -462,8 +462,10 @@ public class Level22 : LevelBase22
         if(keyFourSolved && !keyPickedUp)
         {
             LevelBase.dragLinear(keyLever);
-            keyDoors_1.current = keyLever.current;
-            keyDoors_2.current = keyLever.current;
+            if (!LevelBase.isPlaying(keyDoors_1))
+                keyDoors_1.current = keyLever.current;
+            if (!LevelBase.isPlaying(keyDoors_2))
+                keyDoors_2.current = keyLever.current;
             if (LevelBase.animateToEnd(keyLever, 0.5f))
             {
                 LevelBase.play(keyDoors_1);
