@@ -396,8 +396,8 @@ public class Level24 : LevelBase24 {
       // While the water has not risen the lever is not linked to the key doors, and when released
       // off its start it is played back, so pulling it early does nothing lasting.
       if (isAtEnd(waterRise)) {
-        keyDoor_1.current = leverFurnace.current;
-        keyDoor_2.current = leverFurnace.current;
+        if (!isPlaying(keyDoor_1)) keyDoor_1.current = leverFurnace.current;
+        if (!isPlaying(keyDoor_2)) keyDoor_2.current = leverFurnace.current;
       } else if (!leverFurnace.focused && !isAtStart(leverFurnace)) {
         play(leverFurnace, 1f, -1, 0f, 0);
       }
