@@ -64,6 +64,8 @@ public class Level1001 : LevelBase1001
 
 	private static bool rewind = false;
 
+	private static bool casingsStarted = false;
+
 	private static float timeCount = 0f;
 
 	private static bool startTime = false;
@@ -205,6 +207,8 @@ public class Level1001 : LevelBase1001
 		waitTime = false;
 		casesSolved = 0;
 		rewind = false;
+		casingsStarted = false;
+		currnetCode = string.Empty;
 		timeCount = 0f;
 		startTime = false;
 		rewindState = RewindState.Holders;
@@ -481,9 +485,10 @@ public class Level1001 : LevelBase1001
 			}
 			break;
 		case RewindState.Casings:
-			// This condition is checked on every event type, not only Update.
-			if (LevelBase1001.topEggHolder2.current == 1f)
+			// This condition is checked on every event type, not only Update; the casings start once.
+			if (!casingsStarted && LevelBase1001.topEggHolder2.current == 1f)
 			{
+				casingsStarted = true;
 				LevelBase.playAnimation(LevelBase1001.topEgg, 1, -2f, 0f, 0f, null, 1, forward: true);
 				LevelBase.playAnimation(LevelBase1001.downEgg, 1, -2f, 0f, 0f, null, 1, forward: true);
 			}
@@ -535,6 +540,7 @@ public class Level1001 : LevelBase1001
 			}
 			if (eggPart[0])
 			{
+				eggPart[0] = false;
 				LevelBase.playAnimation(LevelBase1001.egg3_1, 0, 2f, 0f, 0f, null, 1, forward: true);
 				LevelBase.playAnimation(LevelBase1001.egg3_2, 0, 2f, 0f, 0f, null, 1, forward: true);
 				LevelBase1001.eggRay9.visible = true;
@@ -542,12 +548,14 @@ public class Level1001 : LevelBase1001
 			}
 			if (eggPart[1])
 			{
+				eggPart[1] = false;
 				LevelBase.playAnimation(LevelBase1001.egg4_1, 0, 2f, 0f, 0f, null, 1, forward: true);
 				LevelBase.playAnimation(LevelBase1001.egg4_2, 0, 2f, 0f, 0f, null, 1, forward: true);
 				LevelBase1001.eggRay8.visible = true;
 			}
 			if (eggPart[2])
 			{
+				eggPart[2] = false;
 				LevelBase.playAnimation(LevelBase1001.egg5_1, 0, 2f, 0f, 0f, null, 1, forward: true);
 				LevelBase.playAnimation(LevelBase1001.egg5_2, 0, 2f, 0f, 0f, null, 1, forward: true);
 				LevelBase1001.eggRay4.visible = true;
@@ -555,11 +563,13 @@ public class Level1001 : LevelBase1001
 			}
 			if (eggPart[3])
 			{
+				eggPart[3] = false;
 				LevelBase.playAnimation(LevelBase1001.egg6_1, 0, 2f, 0f, 0f, null, 1, forward: true);
 				LevelBase.playAnimation(LevelBase1001.egg6_2, 0, 2f, 0f, 0f, null, 1, forward: true);
 			}
 			if (eggPart[4])
 			{
+				eggPart[4] = false;
 				LevelBase.playAnimation(LevelBase1001.egg8_1, 0, 2f, 0f, 0f, null, 1, forward: true);
 				LevelBase.playAnimation(LevelBase1001.egg8_2, 0, 2f, 0f, 0f, null, 1, forward: true);
 				LevelBase1001.eggRay5.visible = true;
@@ -567,6 +577,7 @@ public class Level1001 : LevelBase1001
 			}
 			if (eggPart[5])
 			{
+				eggPart[5] = false;
 				LevelBase.playAnimation(LevelBase1001.egg7_1, 0, 2f, 0f, 0f, null, 1, forward: true);
 				LevelBase.playAnimation(LevelBase1001.egg7_2, 0, 2f, 0f, 0f, null, 1, forward: true);
 				LevelBase.playAnimation(LevelBase1001.egg7_3, 0, 2f, 0f, 0f, null, 1, forward: true);
