@@ -158,9 +158,8 @@ public class FadeScreen : MonoBehaviour {
 						float hideTextTime = 0.25f;
 						float totalTextTime = showTextTime + hideTextTime;
 						// NextLevel path: fade in 0-2s, wait 2-3s, text out 3-4.5s, dots in
-						// 4.5-4.75s; pauseTime is left out of totalTime, so loading happens after
-						// 4.75s.
-						float totalTime = fadeTime + totalTextTime;
+						// 4.5-4.75s, then loading.
+						float totalTime = fadeTime + pauseTime + totalTextTime;
 						
 						if (timer < fadeTime) {
 							float a = Mathf.SmoothStep(0, 1, timer / fadeTime);
