@@ -649,11 +649,6 @@ public class Game : MonoBehaviour {
         Services.init();
         Products.init();
 
-        // cameraInIntroModeTimer is static and is only reset further down in Start. Here it still
-        // holds the value left by the previous scene, so the HUD is hidden only if that scene
-        // ended during its intro.
-        hideHud = PlayerSave.current.gameMode == GameMode.Normal && (cameraInIntroModeTimer > 0.0f);
-
         restoreButton.SetActive(false);
 
         arModeParticles = GameObject.Find("ParticlePrefab(Clone)");
@@ -750,6 +745,7 @@ public class Game : MonoBehaviour {
         cameraUnzoomSmoothCurrent = 0;
 
         cameraInIntroModeTimer = cameraInIntroModeTime;
+        hideHud = PlayerSave.current.gameMode == GameMode.Normal && (cameraInIntroModeTimer > 0.0f);
         // The intro curve waits 2.5 s, then plays over cameraInIntroModeTime (5 s), so about 7.5 s
         // in total before free camera control.
         cameraInIntroModeTimerDelay = 2.5f;
@@ -1082,6 +1078,7 @@ public class Game : MonoBehaviour {
             int newIndex;
             do {
                 newIndex = Random.Range(0, Audio.lib.soundtracksGame.Length);
+                if (newIndex == christmasMelodyIndex) newIndex -= 1;
             } while(newIndex == ambientSoundIndex && Audio.lib.soundtracksGame.Length > 1);
 
             ambientSoundIndex = newIndex;
