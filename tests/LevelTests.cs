@@ -24,9 +24,11 @@ public class LevelTests : GameRun
         Assert.Equal(-1.013579f, Game.normalCameraAngleTarget);
         Zoom(LevelBase1000.boxZoom);
 
-        // The box slider: let go short of 0.85, it slides back; past it, it opens to its end.
+        // The box slider: let go short of 0.85, it slides back; a tap on it back at 0 leaves it
+        // free; past 0.85, it opens to its end.
         DragOn(LevelBase1000.slider, -100, 0);
         Assert.True(RunUntil(() => LevelBase1000.sliderSmall.current == 0f && LevelBase1000.sliderSmall.usable, 3f));
+        TapOn(LevelBase1000.slider);
         Assert.False(LevelBase1000.keyPickup.usable);
         DragOn(LevelBase1000.slider, -300, 0);
         Assert.True(RunUntil(() => LevelBase1000.sliderSmall.current == 1f, 3f));
