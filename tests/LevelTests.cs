@@ -189,6 +189,32 @@ public class LevelTests : GameRun
         Assert.Equal(1, Saved().levelsFinished[15]);
     }
 
+    // Level 21's buttons' lever does nothing before the sliders' top door has opened: a touch on
+    // it doesn't take hold of it.
+    [Fact]
+    public void Level21sButtonsLeverDoesNothingBeforeTheSlidersDoorOpens()
+    {
+        StartLevel(s => s.tutorialFinished = true, 21, 21);
+        Zoom(LevelBase21.slidersZoom);
+        Vector2 at = Front(LevelBase21.buttonsLeverZoom);
+        Touch(TouchPhase.Began, at);
+        Assert.False(LevelBase21.buttonsLever.focused);
+        Lift(at);
+    }
+
+    // Level 23's piano lever does nothing before the dragon box has opened: a touch on it doesn't
+    // take hold of it.
+    [Fact]
+    public void Level23sPianoLeverDoesNothingBeforeTheDragonBoxOpens()
+    {
+        StartLevel(s => s.tutorialFinished = true, 23, 23);
+        Zoom(LevelBase23.rotatorsZoom);
+        Vector2 at = Front(LevelBase23.leverPianoStartClick);
+        Touch(TouchPhase.Began, at);
+        Assert.False(LevelBase23.leverPianoStart.focused);
+        Lift(at);
+    }
+
     [Fact]
     public void Level24IsPlayedToItsEndTheDoveFliesAndTheGameIsFinished()
     {
