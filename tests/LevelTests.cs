@@ -134,6 +134,30 @@ public class LevelTests : GameRun
         NoErrors();
     }
 
+    // Level 10's four lock buttons, tapped before the knob maze is solved, stay up and the key's
+    // slide stays shut; once the knob has gone through the maze, the same four taps open it.
+    [Fact]
+    public void Level10sLockButtonsOpenTheKeySlideOnlyAfterTheKnobMaze()
+    {
+        StartLevel(s => s.tutorialFinished = true, 10, 10);
+        Zoom(LevelBase10.labyrinthZoom);
+        foreach (Element button in LevelBase10.buttonLockList) TapOn(button);
+        Assert.False(RunUntil(() => LevelBase10.keyDoorSlide.usable, 3f));
+        Assert.DoesNotContain(LevelBase10.keyButtonLockList, b => b.animationState == AnimationState.Finished);
+
+        // The maze's blank points all sit at one spot: here they are laid out in a row across
+        // the screen, and the knob is dragged along it to the end.
+        Vector2 start = Front(LevelBase10.lineKnob);
+        Transform cam = Game.instance.sceneCamera.transform;
+        for (int i = 0; i < 15; i++)
+            LevelBase10.empWList[i].gameObject.transform.position = cam.position + cam.forward * 1.2f + cam.right * (0.3f - 0.04f * i);
+        Drag(start, ScreenPoint(LevelBase10.empW14.gameObject));
+        Assert.True(RunUntil(() => LevelBase10.keyButtonLockList.All(b => b.usable), 5f));
+        foreach (Element button in LevelBase10.buttonLockList) TapOn(button);
+        Assert.True(RunUntil(() => LevelBase10.keyDoorSlide.usable, 5f));
+        NoErrors();
+    }
+
     [Fact]
     public void Level16IsPlayedToItsEndAndTheEagleFlies()
     {
