@@ -118,6 +118,26 @@ public class LevelTests : GameRun
         NoErrors();
     }
 
+    // Level 6's gear box, its rotator turned a full turn, opens and its gear goes to the bar once;
+    // with the doors' gear taken too, a gear dropped on the handle box's filled slot stays in the bar.
+    [Fact]
+    public void Level6sBoxGearIsTakenOnceAndAFilledSlotTakesNoSecondGear()
+    {
+        StartLevel(s => s.tutorialFinished = true, 6, 6);
+        Turn(LevelBase6.gearBoxRotator, -1.1f);
+        Assert.True(RunUntil(() => LevelBase6.gearBoxGear.usable, 5f));
+        TapOn(LevelBase6.gearBoxGear);
+        Assert.Single(LevelBase.inventory, LevelBase6.itemGear2);
+        TapOn(LevelBase6.gearMain1);
+        // The bar's blank slots overlap: the first drop takes either gear.
+        DropOn(LevelBase6.itemGear2, LevelBase6.gearLeft);
+        Assert.True(LevelBase6.gearPlacedHandleBox.visible);
+        Element other = LevelBase.inventory[0];
+        DropOn(other, LevelBase6.gearLeft);
+        Assert.Same(other, LevelBase.inventory[0]);
+        NoErrors();
+    }
+
     // Level 8's butterfly, tapped round until its slider reaches the end, frees the cage lock in a
     // second play of the level as in the first.
     [Fact]
