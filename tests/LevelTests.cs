@@ -233,6 +233,34 @@ public class LevelTests : GameRun
         Assert.Equal(1, Saved().levelsFinished[15]);
     }
 
+    // Level 19's second board: its token slid from slot 10 round to slot 3 solves it, and the board
+    // plays its animation once: it stays at its end and is not played again.
+    [Fact]
+    public void Level19sSecondBoardSolvedPlaysItsAnimationOnce()
+    {
+        StartLevel(s => s.tutorialFinished = true, 19, 19);
+        Zoom(LevelBase19.puzzle2Zoom);
+        // The blank slot markers all sit at the board's origin: here they stand as the board's grid
+        // of four by four, rows down its forward axis and columns along its up axis (the axes a
+        // drag moves the token along), slot 10 where the token starts.
+        Transform board = LevelBase19.p2Board.gameObject.transform;
+        for (int i = 0; i < 16; i++)
+            LevelBase19.empP2SList[i].gameObject.transform.position = board.position + (board.up * (i % 4 - 1) - board.forward * (i / 4 - 2)) * 0.1f;
+        // Right, up, left, up, right: a drag takes the token about three quarters of a step; let
+        // go, it snaps on to the nearer slot.
+        foreach (var d in new[] { (1, 0), (0, 1), (-1, 0), (0, 1), (1, 0) })
+        {
+            DragOn(LevelBase19.p2TokenGrab, d.Item1 * 150, d.Item2 * 150);
+            Run(0.5f);
+        }
+        Assert.True(RunUntil(() => LevelBase19.ringP2Place.usable, 2f));
+        Assert.Equal(1, Game.currentPuzzle);
+        Run(3f);
+        Assert.Equal(AnimationState.Finished, LevelBase19.p2Board.animationState);
+        Assert.Equal(1f, LevelBase19.p2Board.current);
+        NoErrors();
+    }
+
     // Level 21's buttons' lever does nothing before the sliders' top door has opened: a touch on
     // it doesn't take hold of it.
     [Fact]
