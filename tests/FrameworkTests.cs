@@ -14,10 +14,7 @@ public class FrameworkTests : GameRun
         Zoom(LevelBase23.rotatorsZoom);
         DropOn(LevelBase23.itemTri2, LevelBase23.tri2RotatorClick);
         Assert.True(RunUntil(() => LevelBase23.tri2rotator.usable, 5f));
-        Vector2 at = PlaceInFront(LevelBase23.tri2RotatorClick);
-        Touch(TouchPhase.Began, at);
-        Assert.True(LevelBase23.tri2rotator.focused);
-        Lift(at);
+        Assert.True(Holds(PlaceInFront(LevelBase23.tri2RotatorClick), LevelBase23.tri2rotator));
     }
 
     [Fact]

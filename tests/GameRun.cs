@@ -214,4 +214,13 @@ public abstract class GameRun : IDisposable
         Touch(TouchPhase.Ended, at);
         EngineHost.Step();
     }
+
+    // A finger down at a point, then lifted: whether e took hold of it (Game focuses on the press).
+    protected static bool Holds(Vector2 at, Element e)
+    {
+        Touch(TouchPhase.Began, at);
+        bool held = e.focused;
+        Lift(at);
+        return held;
+    }
 }

@@ -268,10 +268,7 @@ public class LevelTests : GameRun
     {
         StartLevel(s => s.tutorialFinished = true, 21, 21);
         Zoom(LevelBase21.slidersZoom);
-        Vector2 at = Front(LevelBase21.buttonsLeverZoom);
-        Touch(TouchPhase.Began, at);
-        Assert.False(LevelBase21.buttonsLever.focused);
-        Lift(at);
+        Assert.False(Holds(Front(LevelBase21.buttonsLeverZoom), LevelBase21.buttonsLever));
     }
 
     // Level 23's piano lever does nothing before the dragon box has opened: a touch on it doesn't
@@ -281,10 +278,7 @@ public class LevelTests : GameRun
     {
         StartLevel(s => s.tutorialFinished = true, 23, 23);
         Zoom(LevelBase23.rotatorsZoom);
-        Vector2 at = Front(LevelBase23.leverPianoStartClick);
-        Touch(TouchPhase.Began, at);
-        Assert.False(LevelBase23.leverPianoStart.focused);
-        Lift(at);
+        Assert.False(Holds(Front(LevelBase23.leverPianoStartClick), LevelBase23.leverPianoStart));
     }
 
     [Fact]
