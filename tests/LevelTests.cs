@@ -168,9 +168,7 @@ public class LevelTests : GameRun
         // The maze's blank points all sit at one spot: here they are laid out in a row across
         // the screen, and the knob is dragged along it to the end.
         Vector2 start = Front(LevelBase10.lineKnob);
-        Transform cam = Game.instance.sceneCamera.transform;
-        for (int i = 0; i < 15; i++)
-            LevelBase10.empWList[i].gameObject.transform.position = cam.position + cam.forward * 1.2f + cam.right * (0.3f - 0.04f * i);
+        for (int i = 0; i < 15; i++) PlaceInFront(LevelBase10.empWList[i], 0.3f - 0.04f * i);
         Drag(start, ScreenPoint(LevelBase10.empW14.gameObject));
         Assert.True(RunUntil(() => LevelBase10.keyButtonLockList.All(b => b.usable), 5f));
         foreach (Element button in LevelBase10.buttonLockList) TapOn(button);
