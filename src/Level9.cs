@@ -60,8 +60,8 @@ public class Level9 : LevelBase9 {
         LevelBase9.secure2Placed.visible = false;
 
         // initialize power button elements
-        LevelBase9.secure1Placed.current = 1f;
-        LevelBase9.secure2Placed.current = 1f;
+        LevelBase9.secure1Placed.current = 0f;
+        LevelBase9.secure2Placed.current = 0f;
 
         LevelBase9.switchPower.usable = false;
         LevelBase9.switchPower.area = LevelBase9.switchPowerZoom;
@@ -69,7 +69,7 @@ public class Level9 : LevelBase9 {
         // initialize secure circles progress
         for (int i = 0; i < LevelBase9.secureList.Length; i++)
         {
-            LevelBase9.secureList[i].current = 1f;
+            LevelBase9.secureList[i].current = 0f;
         }
 
         LevelBase9.greenPower.visible = false;
