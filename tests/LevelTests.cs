@@ -154,6 +154,29 @@ public class LevelTests : GameRun
         NoErrors();
     }
 
+    // Level 9's power switch, pulled with both breakers placed and every breaker still off, is
+    // refused and falls back; once every breaker is flipped on, it is accepted. (The gates free
+    // the breakers and the switch; here they are let free.)
+    [Fact]
+    public void Level9sPowerIsAcceptedOnlyOnceEveryBreakerIsOn()
+    {
+        StartLevel(s => s.tutorialFinished = true, 9, 9);
+        LevelBase9.secureTake1.usable = LevelBase9.secureTake2.usable = LevelBase9.switchPower.usable = true;
+        TapOn(LevelBase9.secureTake1);
+        TapOn(LevelBase9.secureTake2);
+        // The bar's blank slots overlap: the first drop takes either breaker.
+        DropOn(LevelBase9.itemSecure1, LevelBase9.securePlacement1Area);
+        DropOn(LevelBase.inventory[0], LevelBase9.securePlacement2Area);
+        Turn(LevelBase9.switchPowerZoom, 0.3f);
+        Assert.True(RunUntil(() => LevelBase9.switchPower.usable, 5f));
+        Assert.False(LevelBase9.greenPower.visible);
+        foreach (Element breaker in LevelBase9.secureList.Concat(new[] { LevelBase9.secure1Placed, LevelBase9.secure2Placed })) TapOn(breaker);
+        Run(2f);
+        Turn(LevelBase9.switchPowerZoom, 0.3f);
+        Assert.True(LevelBase9.greenPower.visible);
+        NoErrors();
+    }
+
     // Level 10's four lock buttons, tapped before the knob maze is solved, stay up and the key's
     // slide stays shut; once the knob has gone through the maze, the same four taps open it.
     [Fact]
