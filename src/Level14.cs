@@ -57,9 +57,8 @@ public class Level14 : LevelBase14
 
         for (int i = 0; i < setList.Length; ++i)
         {
-            // Each slider clamps to 4 evenly spaced hotspots, which gives positions 0 to 3. The
-            // solution array also contains 4, which a slider must be able to reach to solve the
-            // puzzle.
+            // Each slider clamps to 4 evenly spaced intervals, which gives positions 0 to 4, the
+            // range of the solution array.
             hotspotClampUniform(setList[i], 4, 1);
 
             useVibration(setList[i], 10);
